@@ -508,7 +508,7 @@ namespace tellaRio
                         // start the device again instead of offering to stop it.
                         nWSDevice.TTStop = true;
                         nWSDevice.ifGetDeviceData = false;
-                        if (nWSDevice.getDevicePowerStat() == WS_DevicePowerStat.IsClose && nWSDevice.rDeviceStat == 1) 
+                        if (nWSDevice.getDevicePowerStat() == DeviceCtlStat.Success && nWSDevice.rDeviceStat == 1) 
                         {
                             if (MessageBox.Show("It is dectected that the device is not shut down,do you want to shutdown the power!?It will cut off the output power if shutdown", "The device is not shutdown", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
@@ -525,7 +525,7 @@ namespace tellaRio
                 }
                 // Both branches below depend on getDevicePowerStat returning IsClose. Any other
                 // result is reported as no mains power and aborts the start.
-                if (nWSDevice.getDevicePowerStat() == WS_DevicePowerStat.IsClose) 
+                if (nWSDevice.getDevicePowerStat() == DeviceCtlStat.Success) 
                 {
                     if (nWSDevice.rDeviceStat == 0)
                     {
@@ -782,7 +782,7 @@ namespace tellaRio
         }
         private void ChartSystle_normal_Click(object sender, EventArgs e)
         {
-            collectChartStyle.setChartSeriesMode(CtStyle.normal);
+            collectChartStyle.setChartSeriesMode(CtStyle.VAW);
         }
         private void ChartSystle_VA_Click(object sender, EventArgs e)
         {

@@ -48,7 +48,7 @@ namespace tellaRio
                 this.SCKlist_dataGridView.DataSource = wsDEviceC.WsShortCutKeyList.mShortCutKeyList;
                 // A failed read still leaves the grid bound to whatever the list already held, so
                 // stale or default values may be shown after the error message.
-                if (wsDEviceC.getShortKeyValueFromDeivce() != EPS_Status.EPS_SUCCESS)
+                if (wsDEviceC.getShortKeyValueFromDeivce() != DeviceCtlStat.Success)
                 {
                     MessageBox.Show("Fail to read the shortcut keys!please confirm the device has be turn on !", "Fail to read！", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -166,7 +166,7 @@ namespace tellaRio
                     item.TimeSpanValue = (uint)timetexthasinput;
                     item.EnableValue = this.EnableValue_checkBox.Checked;
                     //写快捷触发键到设备。 
-                    if (wsDEviceC.WriteShortCutKeyRegister(item) != EPS_Status.EPS_SUCCESS)
+                    if (wsDEviceC.WriteShortCutKeyRegister(item) != DeviceCtlStat.Success)
                     {
                     }
                     else
