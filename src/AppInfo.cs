@@ -75,8 +75,8 @@ namespace tellaRio
         }
 
         /// <summary>
-        /// Replaces the whole file with a single StartUp element. Any other content, including a
-        /// Title element, is lost because Title is never written.
+        /// Replaces the whole file with a single StartUp element holding every setting, Title
+        /// included.
         /// </summary>
         public static void AddAppSettingToXML(AppInfo CalbenexInfo, string AppSetfileName)
         {
@@ -110,6 +110,10 @@ namespace tellaRio
             XmlElement xesub2 = xDoc.CreateElement("ChartShowCount");
             xesub2.InnerText = CalbenexInfo.ChartShowCount.ToString();
             xe1.AppendChild(xesub2);//添加到的节点中
+
+            XmlElement xesub3 = xDoc.CreateElement("Title");
+            xesub3.InnerText = CalbenexInfo.Title;
+            xe1.AppendChild(xesub3);
             
             xNode.AppendChild(xe1);//添加到根节点中
 

@@ -38,6 +38,8 @@ namespace tellaRio
 
             AppInfo appInfo = new AppInfo();
             appInfo.ChartShowCount = chartShowCount;
+            // The form does not edit the title, so the one in use is saved again.
+            appInfo.Title = CollectForm.AppSetInfo.Title;
             // Any state other than the fixed button checked is saved as "Auto", so the stored text
             // is either "Fixed" or "Auto".
             if (SVType_radioButton.Checked)

@@ -15,8 +15,8 @@ namespace tellaRio
     class ExportCSV
     {
         /// <summary>
-        /// These statics hold the state of a single export at a time; ExpIndexRows is never reset
-        /// here, so a second export keeps counting from where the last one ended.
+        /// These statics hold the state of a single export at a time; ExportToSvc starts each
+        /// export's count at 0.
         /// </summary>
         public static int ExpMaxRows = 0;
         public static int ExpIndexRows = 0;
@@ -79,6 +79,7 @@ namespace tellaRio
                 File.Delete(csvFileName);
             }
             ExpMaxRows = dt.Rows.Count;
+            ExpIndexRows = 0;
             StringBuilder oStreanHead = new StringBuilder();
             StringBuilder oStreamContent = new StringBuilder();
             int columnIndex = 0;
