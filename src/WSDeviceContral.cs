@@ -1418,6 +1418,8 @@ namespace tellaRio
         private void SetControlData()
         {
             this.autoStop = false;
+            // Each start runs the program from its first loop.
+            this.WsAutoControlList.indexLoopCount = 0;
             AutoControlValue tempAutoControlValue= new AutoControlValue();  
             
             //定义一个足够短的时间休眠片段
@@ -1453,12 +1455,7 @@ namespace tellaRio
                             {
                                 this.WsAutoControlList.indexAutoContolValue = this.WsAutoControlList.mAutoControlValueList[0];
                                 tempAutoControlValue.CloneMembers(this.WsAutoControlList.indexAutoContolValue);
-                                this.WsAutoControlList.indexLoopCount = this.WsAutoControlList.indexLoopCount + 1;
-                                if (this.WsAutoControlList.indexLoopCount != this.WsAutoControlList.loopCount)
-                                {
-                                    break;
-                                }
-                                return;
+                                break;
                             }
                             else
                             {
