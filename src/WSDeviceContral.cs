@@ -707,7 +707,7 @@ namespace tellaRio
                 {
                     // On timeout, whatever partial reply arrived is drained so the next attempt
                     // does not read stale bytes as the start of its frame.
-                    this.WsComMutex.sMutexPort.Read(this.ReadSRegRecviByte, 0, this.WsComMutex.sMutexPort.BytesToRead);
+                    this.WsComMutex.sMutexPort.DiscardInBuffer();
                     this.errorCount++;
                 }
                 else
@@ -752,7 +752,7 @@ namespace tellaRio
                 this.rcDatetime = System.DateTime.Now;
                 if (!rcsucceed)
                 {
-                    this.WsComMutex.sMutexPort.Read(rReadData, 0, this.WsComMutex.sMutexPort.BytesToRead);
+                    this.WsComMutex.sMutexPort.DiscardInBuffer();
                     this.errorCount++;
                 }
                 else
@@ -1881,7 +1881,8 @@ namespace tellaRio
         }
 
         /// <summary>
-        /// A thread in WaitSleepJoin is interrupted; one in any other state is aborted. The shared
+        /// A thread in WaitSleepJoin is given one poll cycle to see TTStop, which the callers set,
+        /// and end; an interrupt there would end the program. One in any other state is aborted. The shared
         /// port is closed afterwards, so the next start reopens it and re-reads the device
         /// identity.
         /// </summary>
@@ -1891,7 +1892,7 @@ namespace tellaRio
             {
                 if (this.ReadSerialThread.ThreadState == ThreadState.WaitSleepJoin)
                 {
-                    try { this.ReadSerialThread.Interrupt(); }
+                    try { this.ReadSerialThread.Join(this.WsModbusComInfo.SampRate + this.WsModbusComInfo.ReadTimeOut + 1000); }
                     catch { if (this.WsComMutex.sMutexPort.IsOpen) { WsComMutex.sMutexPort.Close(); } }
                 }
                 else { this.ReadSerialThread.Abort(); }
