@@ -15,8 +15,8 @@ namespace tellaRio
     class ExportCSV
     {
         /// <summary>
-        /// These statics hold the state of a single export at a time; ExpIndexRows is never reset
-        /// here, so a second export keeps counting from where the last one ended.
+        /// These statics hold the state of a single export at a time; ExportToSvc resets
+        /// ExpIndexRows, so each export counts from zero.
         /// </summary>
         public static int ExpMaxRows = 0;
         public static int ExpIndexRows = 0;
@@ -42,7 +42,7 @@ namespace tellaRio
                 // same form when called from ExportToSvc.
                 showMessageForm.Exp_progressBar.Maximum = ExportCSV.ExpMaxRows;
                 myForm.Exp_progressBar.Value = ExportCSV.ExpIndexRows;
-                myForm.Epre_label.Text = "total" + ExportCSV.ExpMaxRows.ToString() + "recordsExporting:" + ExportCSV.ExpIndexRows.ToString() + "条数据！";
+                myForm.Epre_label.Text = "Total " + ExportCSV.ExpMaxRows.ToString() + " records, exporting: " + ExportCSV.ExpIndexRows.ToString() + "!";
                 // The completion text appears only when the counter equals the row count exactly,
                 // e.g. the 100th of 100 rows.
                 if (myForm.Exp_progressBar.Value == ExportCSV.ExpMaxRows)
@@ -79,6 +79,8 @@ namespace tellaRio
                 File.Delete(csvFileName);
             }
             ExpMaxRows = dt.Rows.Count;
+            // Each export counts its rows from zero, so the progress bar never runs past its maximum.
+            ExpIndexRows = 0;
             StringBuilder oStreanHead = new StringBuilder();
             StringBuilder oStreamContent = new StringBuilder();
             int columnIndex = 0;
@@ -153,8 +155,16 @@ namespace tellaRio
                 WriteComWsLog.WriteWslogs(ex.Message);
             }
             // Opens the file with the program registered for .csv, whether or not the write
-            // succeeded.
-            Process.Start(csvFileName); 
+            // succeeded. Under Mono on Linux, Process.Start on a data file tries to run the file
+            // itself and fails with "Access denied", so the desktop's opener is called by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + csvFileName + "\"");
+            }
+            else
+            {
+                Process.Start(csvFileName);
+            }
         }
     }
 }
