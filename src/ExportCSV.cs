@@ -154,8 +154,16 @@ namespace tellaRio
                 WriteComWsLog.WriteWslogs(ex.Message);
             }
             // Opens the file with the program registered for .csv, whether or not the write
-            // succeeded.
-            Process.Start(csvFileName); 
+            // succeeded. Under Mono on Linux, Process.Start on a data file tries to run the file
+            // itself and fails with "Access denied", so the desktop's opener is called by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + csvFileName + "\"");
+            }
+            else
+            {
+                Process.Start(csvFileName);
+            }
         }
     }
 }
