@@ -26,7 +26,7 @@ public class FrameTests
     public void BasicSettings_SavedByTheFormAreReadBack()
     {
         string file = Path.GetTempFileName();
-        File.Copy(AppDomain.CurrentDomain.BaseDirectory + "setting/appSet.XML", file, true);
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "setting", "appSet.XML"), file, true);
         CollectForm.appSetXMLFileName = file;
         CollectForm.AppSetInfo = AppInfo.readAppSettingFormXml(file);
         using (AppSetForm form = new AppSetForm())
