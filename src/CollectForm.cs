@@ -388,6 +388,9 @@ namespace tellaRio
                 }
                 e.Cancel = false;
                 DeviceControlThreadList.RemoverAll();
+                // Left to its finalizer, the tray icon is removed after the window system has
+                // shut down, and the exit fails.
+                eT_notifyIcon.Dispose();
             }
             else
             {

@@ -127,12 +127,13 @@ namespace tellaRio
                     }
 
                 }
+                // The limits are read back, so the r-prefixed values that the main form and this
+                // form show hold what the device now has.
+                controlClient.getDeviceOVP_OCP_OPP();
                 MessageBox.Show("Set成功！");
-                // Main form labels show the values that were set, taken from OVPVoltage,
-                // OCPCurrent and OPPower rather than the r-prefixed values read earlier.
-                CollectForm.PMainForm.Vp_label.Text = controlClient.OVPVoltage.ToString();
-                CollectForm.PMainForm.Ap_label.Text = controlClient.OCPCurrent.ToString();
-                CollectForm.PMainForm.Wp_label.Text = controlClient.OPPower.ToString();
+                CollectForm.PMainForm.Vp_label.Text = controlClient.rOVPVoltage.ToString();
+                CollectForm.PMainForm.Ap_label.Text = controlClient.rOCPCurrent.ToString();
+                CollectForm.PMainForm.Wp_label.Text = controlClient.rOPPower.ToString();
                 return;
 
             }

@@ -7,9 +7,10 @@ bash stubs/build.sh
 dotnet build tests/tellaRio.Tests.csproj -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 results=tests/bin/results.xml
+rm -f "$results"
 set +e
 MONO_IOMAP=all xvfb-run -a env LD_PRELOAD="$PWD/stubs/bin/libptyioctl.so" \
-    mono "$runner" tests/bin/Debug/net48/tellaRio.Tests.dll -noshadow -xml "$results"
+    timeout 900 mono "$runner" tests/bin/Debug/net48/tellaRio.Tests.dll -noshadow -xml "$results"
 rc=$?
 set -e
 [ -f "$results" ] || { echo "0 passed, 1 failed"; exit 1; }
