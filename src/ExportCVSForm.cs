@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Data;
-using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -112,18 +110,7 @@ namespace tellaRio
                 {
                     ExportCSV.showMessageForm = this;
                     ExportCSV.ExportToSvc(nDataTable, exportFileName);
-                    // ExportToSvc only logs a failed write, so the file is checked here.
-                    if (!File.Exists(ExportCSV.csvFileName))
-                    {
-                        errorMessage = "Export failed! The file " + ExportCSV.csvFileName + " was not written, please check the log!";
-                    }
                 }
-            }
-            catch (Win32Exception ex)
-            {
-                // Raised by the Process.Start that opens the written file.
-                WriteComWsLog.WriteWslogs(ex.Message);
-                errorMessage = "The data was exported to " + ExportCSV.csvFileName + ", but the file can not be opened: " + ex.Message;
             }
             catch (Exception ex)
             {

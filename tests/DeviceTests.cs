@@ -86,8 +86,7 @@ namespace tellaRio.Tests
 
         /// <summary>
         /// Stops polling and the program as a double-click on a running device does, switches the
-        /// output off and removes the device. Polling is left to end before Remove, whose Stop()
-        /// interrupts a sleeping polling thread and so ends the whole process.
+        /// output off and removes the device.
         /// </summary>
         public static void Finish(WSDeviceContral device)
         {
