@@ -526,7 +526,7 @@ namespace tellaRio
                     }
                     return;
                 }
-                // Both branches below depend on getDevicePowerStat returning IsClose. Any other
+                // Both branches below depend on getDevicePowerStat returning Success. Any other
                 // result is reported as no mains power and aborts the start.
                 if (nWSDevice.getDevicePowerStat() == DeviceCtlStat.Success) 
                 {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using tellaRio;
 using Xunit;
@@ -311,14 +312,21 @@ namespace tellaRio.Tests
             step2.ClCurrent = 0.5f;
             step2.ClTimeSpans = 400;
             step2.ClEnble = true;
+            // A disabled last step is skipped, and the pass still counts as one loop.
+            AutoControlValue step3 = new AutoControlValue();
+            step3.ClMode = "OnlyAdjustableVoltageType";
+            step3.ClVoltage = 20f;
+            step3.ClTimeSpans = 400;
+            step3.ClEnble = false;
             program.mAutoControlValueList.Add(step1);
             program.mAutoControlValueList.Add(step2);
+            program.mAutoControlValueList.Add(step3);
             program.AddAllXMLAutoControlList(CollectForm.AutoControlXMLFileName);
 
             WSDeviceContral device = line.NewDevice("auto", 1);
             try
             {
-                Assert.Equal(2, device.WsAutoControlList.mAutoControlValueList.Count);
+                Assert.Equal(3, device.WsAutoControlList.mAutoControlValueList.Count);
                 Assert.Equal(2, device.WsAutoControlList.loopCount);
                 device.initialization();
                 Assert.Equal(DeviceStat.Initialized, device.WSDeviceStat);
@@ -335,10 +343,28 @@ namespace tellaRio.Tests
                 Assert.True(Wait.ForSample("auto", start, 10, 0.5, 5, 3000), "step 2 not seen");
                 Assert.True(device.AutoControlThread.Join(5000), "the program did not stop");
                 Assert.Equal(2, device.WsAutoControlList.indexLoopCount);
+                // Two loops of two 400 ms steps.
+                Assert.True(DateTime.Now - start >= TimeSpan.FromMilliseconds(1600), "fewer than two loops ran");
                 // The output stays at the last step, and polling goes on.
                 DateTime after = DateTime.Now;
                 Assert.True(Wait.ForSample("auto", after, 10, 0.5, 5, 3000), "output left the last step");
                 Assert.True(device.ReadSerialThread.IsAlive);
+                Assert.DoesNotContain(WSDatabaseContol.GetDataHistoryByTime("auto", start, DateTime.Now, false, false).Rows.Cast<DataRow>(),
+                    row => Convert.ToDouble(row["Voltage"]) == 20);
+
+                // Stopped and started again as a double-click does, the program runs from its
+                // first loop.
+                device.TTStop = true;
+                Assert.True(device.ReadSerialThread.Join(2000));
+                device.WSDeviceStat = DeviceStat.UnKnown;
+                device.initialization();
+                DateTime restart = DateTime.Now;
+                device.StartCollect();
+                device.StartAutoControl();
+                // Step 2 left the current set at 0.5 A.
+                Assert.True(Wait.ForSample("auto", restart, 6, 0.5, 3, 3000), "step 1 not run again");
+                Assert.True(device.AutoControlThread.Join(5000), "the program did not stop again");
+                Assert.Equal(2, device.WsAutoControlList.indexLoopCount);
             }
             finally { PowerSupplyLine.Finish(device); }
         }
