@@ -17,8 +17,8 @@ namespace tellaRio
         /// <summary>
         /// Reads only the first child of AppSet. Its StartAutoDelData and DayCount attributes are
         /// required, because a missing attribute yields an empty string and the parse throws. Child
-        /// elements it does not know are skipped. It returns null when AppSet has no children, and
-        /// throws when there is no AppSet root.
+        /// elements it does not know are skipped. It returns the defaults (no title, automatic scale,
+        /// no auto-delete) when AppSet has no children, and throws when there is no AppSet root.
         /// </summary>
         public static AppInfo readAppSettingFormXml(string AppSetfileName)
         {
@@ -28,7 +28,9 @@ namespace tellaRio
             XmlReaderSettings xset = new XmlReaderSettings();
             xset.IgnoreComments = true;
             XmlReader xmlReader = XmlReader.Create(ControlFileName, xset);
-            xDoc.Load(xmlReader);
+            // The file is closed even when it is not well-formed XML.
+            try { xDoc.Load(xmlReader); }
+            finally { xmlReader.Close(); }
 
             #region read ini file
             //获取根节点
@@ -71,7 +73,7 @@ namespace tellaRio
             }
             #endregion
             xmlReader.Close();
-            return null;
+            return new AppInfo();
         }
 
         /// <summary>
@@ -87,8 +89,9 @@ namespace tellaRio
             xset.IgnoreComments = true;
             XmlReader xmlReader = XmlReader.Create(ControlFileName, xset);
             // The existing file is loaded, so it must exist and be valid XML even though LoadXml
-            // then discards what was read.
-            xDoc.Load(xmlReader);
+            // then discards what was read. It is closed when it is not.
+            try { xDoc.Load(xmlReader); }
+            catch { xmlReader.Close(); throw; }
             xDoc.LoadXml("<AppSet></AppSet>");
             #region Add Info
             XmlNode xNode = xDoc.SelectSingleNode("AppSet");            

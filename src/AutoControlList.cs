@@ -76,7 +76,8 @@ namespace tellaRio
                 XmlReaderSettings set = new XmlReaderSettings();
                 set.IgnoreComments = true;//忽略文档里面的注释 
                 XmlReader reader2 = XmlReader.Create(SettingFilePath, set);
-                mDocSetting.Load(reader2);
+                try { mDocSetting.Load(reader2); }
+                finally { reader2.Close(); }
 
                 // The root element must be AutoControlValue. If it is missing, root2 is null and
                 // the append below throws an exception that the XmlException handler does not
@@ -103,7 +104,8 @@ namespace tellaRio
                     XmlElement nodelist = mDocSetting.CreateElement("List" + i);
 
                     XmlElement mClMode = mDocSetting.CreateElement("ClMode");
-                    mClMode.InnerText = this.mAutoControlValueList[i].ClMode.ToString();
+                    // A step whose mode was never set is written with an empty mode.
+                    mClMode.InnerText = Convert.ToString(this.mAutoControlValueList[i].ClMode);
 
                     XmlElement mClVoltage = mDocSetting.CreateElement("ClVoltage");
                     // Floats are written with the current culture's ToString and read back with
@@ -257,7 +259,8 @@ namespace tellaRio
             XmlReaderSettings set = new XmlReaderSettings();
             set.IgnoreComments = true;//忽略文档里面的注释
             XmlReader reader = XmlReader.Create(SettingFilePath, set);
-            settingdoc.Load(reader);
+            try { settingdoc.Load(reader); }
+            finally { reader.Close(); }
             XmlElement root = settingdoc.DocumentElement;
 
 
@@ -282,12 +285,11 @@ namespace tellaRio
           
             //读取属性给参数列表
 
-            //加载XML配置文件
-            XmlElement rootElem = findNodeSation(Wsname, settingdoc, SettingFilePath);
-           
-
             try
             {
+                //加载XML配置文件
+                XmlElement rootElem = findNodeSation(Wsname, settingdoc, SettingFilePath);
+
                 if (rootElem == null)//没有找到该站点信息
                 {
                     return;

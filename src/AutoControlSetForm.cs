@@ -497,7 +497,7 @@ namespace tellaRio
             // loop count and file untouched.
             if (myDevice.WSDeviceStat == DeviceStat.Running)
             {
-                MessageBox.Show("DeviceName\"" + myDeviceName + "\"is auto working,it execute for error if it is modified,and it will cause adding not success!\\n it can add when stopping! ", "Modify auto control output list", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("DeviceName\"" + myDeviceName + "\"is auto working,it execute for error if it is modified,and it will cause adding not success!\n it can add when stopping! ", "Modify auto control output list", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return; 
             }
             myDevice.WsAutoControlList.loopCount = loopCount;

@@ -26,6 +26,9 @@ namespace tellaRio
         bool GLIThreadStop;
         static ChartStyle collectChartStyle; //图表显示类        
         private Font lastDataViewColor;
+        // The active program step's font, made once: an empty family name makes it fall back to
+        // the default family at 12 pt bold.
+        private Font stepFont = new Font("", 12, FontStyle.Bold);
 
         public CollectForm()
         {
@@ -154,10 +157,7 @@ namespace tellaRio
                     // wraps from the last step back to the first.
                     if (mindex >= 0 && AutoCtl_dataGridView.Rows.Count > 0)
                     {
-                        // An empty family name makes the font fall back to the default family at
-                        // 12 pt bold.
-                        Font df = new Font("", 12, FontStyle.Bold);
-                        AutoCtl_dataGridView.Rows[mindex].DefaultCellStyle.Font = df;
+                        AutoCtl_dataGridView.Rows[mindex].DefaultCellStyle.Font = stepFont;
                         AutoCtl_dataGridView.CurrentCell = AutoCtl_dataGridView.Rows[mindex].Cells[0];
                         AutoCtl_dataGridView.SelectedRows[0].DefaultCellStyle.ForeColor = Color.Green;
                         if (mindex == 0)
@@ -236,19 +236,22 @@ namespace tellaRio
                     }
                     else
                     {
-                        myInfo += myDevice.getMName() + "/n";
+                        myInfo += myDevice.getMName() + "\n";
                         continue;
                     }
                 }
                 myDevice.StartCollect();
             }
-            // The selected item wins. Otherwise the first list item becomes the current device.
+            // The selected item wins. Otherwise the first list item becomes the current device;
+            // with no device in the list there is nothing more to start.
             if (device_listView.SelectedItems.Count != 0)
             {
                 indexMName = device_listView.SelectedItems[0].Text.Trim();
             }
-            else
+            else if (device_listView.Items.Count != 0)
                 indexMName = device_listView.Items[0].Text;
+            else
+                return myInfo;
             
                 WSDeviceContral nWSDevice = DeviceControlThreadList.getDeviceByName(indexMName);
                 if (nWSDevice.WSDeviceStat == DeviceStat.Running)
@@ -655,7 +658,7 @@ namespace tellaRio
             {
                 indexMName = device_listView.SelectedItems[0].Text.Trim();
             }
-            if (indexMName == "")
+            if (String.IsNullOrEmpty(indexMName))
             {
                 MessageBox.Show("The name can not empty,please confirm and start the device");
                 return;
@@ -719,7 +722,7 @@ namespace tellaRio
             {
                 indexMName = device_listView.SelectedItems[0].Text.Trim();
             }
-            if (indexMName == "")
+            if (String.IsNullOrEmpty(indexMName))
             {
                 MessageBox.Show("The name can’t empty,please confirm and start again!");
                 return;

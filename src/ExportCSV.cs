@@ -83,9 +83,10 @@ namespace tellaRio
             StringBuilder oStreanHead = new StringBuilder();
             StringBuilder oStreamContent = new StringBuilder();
             int columnIndex = 0;
+            StreamWriter sWriter = null;
             try
             {
-                StreamWriter sWriter = new StreamWriter(new FileStream(csvFileName, FileMode.CreateNew));
+                sWriter = new StreamWriter(new FileStream(csvFileName, FileMode.CreateNew));
                 columnIndex = 0;
                 for (; columnIndex <= dt.Columns.Count - 1; columnIndex++)
                 {
@@ -138,9 +139,11 @@ namespace tellaRio
                     columnIndex = 0;
                     for (; columnIndex <= dt.Columns.Count - 1; columnIndex++)
                     {
-                        // Values are written as is with no quoting, so a value holding a comma or
-                        // newline shifts the columns of that row.
-                        oStreamContent.Append(row[columnIndex].ToString());
+                        // A value holding a comma, quote or line break is quoted, its quotes
+                        // doubled, so it stays in its column.
+                        string cell = row[columnIndex].ToString();
+                        if (cell.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0) { cell = "\"" + cell.Replace("\"", "\"\"") + "\""; }
+                        oStreamContent.Append(cell);
                         oStreamContent.Append(",");
                     }
                     oStreamContent.Remove(oStreamContent.Length - 1, 1);
@@ -150,11 +153,13 @@ namespace tellaRio
             }
             catch (Exception ex)
             {
-                // Errors are only logged; the method carries on to open the file anyway.
+                // The error is logged, the file closed, and the caller told; the file is not
+                // opened.
                 WriteComWsLog.WriteWslogs(ex.Message);
+                if (sWriter != null) { sWriter.Close(); }
+                throw;
             }
-            // Opens the file with the program registered for .csv, whether or not the write
-            // succeeded. Under Mono on Linux, Process.Start on a data file tries to run the file
+            // Opens the written file with the program registered for .csv. Under Mono on Linux, Process.Start on a data file tries to run the file
             // itself and fails with "Access denied", so the desktop's opener is called by name.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {

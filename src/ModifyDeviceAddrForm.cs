@@ -79,42 +79,41 @@ namespace tellaRio
                     return;
                 }
 
-                // The address change is attempted only for a device that is not already
-                // Initialized or Running. For a device in either of those states, this click does
-                // nothing further.
+                // A device that is neither Initialized nor Running is initialized first. A
+                // Running device is refused by setDeviceAddress while it samples.
                 if (controlClient.WSDeviceStat != DeviceStat.Initialized && controlClient.WSDeviceStat != DeviceStat.Running)
                 {
                     controlClient.initialization();
-                    if (controlClient.WSDeviceStat == DeviceStat.Initialized)
+                }
+                if (controlClient.WSDeviceStat == DeviceStat.Initialized || controlClient.WSDeviceStat == DeviceStat.Running)
+                {
+
+                    int tset = controlClient.setDeviceAddress(Addr);
+
+                    // setDeviceAddress codes: 2 means sampling is active, 1 means the reply
+                    // did not match, and 0 means success. Any other code shows no message.
+                    if (tset == 2)
                     {
-
-                        int tset = controlClient.setDeviceAddress(Addr);
-
-                        // setDeviceAddress codes: 2 means sampling is active, 1 means the reply
-                        // did not match, and 0 means success. Any other code shows no message.
-                        if (tset == 2)
-                        {
-                            MessageBox.Show("The device is working on sampling,it can not modified!please stop first");
-                            return;
-                        }
-                        else if (tset == 1)
-                        {
-                            MessageBox.Show("The returning data is not the same ,please shut down the software" +
-                                " and then sample the data,if not success,use the original address!");
-                            return;
-                        }
-                        else if (tset == 0)
-                        {
-                            MessageBox.Show("Modify success,you can use the new address to read and write!");
-                            CollectForm.PMaddr_label.Text = string.Format("{0:X2}", controlClient.Maddress);
-                            return;
-                        }
-
+                        MessageBox.Show("The device is working on sampling,it can not modified!please stop first");
+                        return;
                     }
-                    else
+                    else if (tset == 1)
                     {
-                        MessageBox.Show("Fail to initialize,modify address not success,please confirm the line is connected and the device is openned!");
+                        MessageBox.Show("The returning data is not the same ,please shut down the software" +
+                            " and then sample the data,if not success,use the original address!");
+                        return;
                     }
+                    else if (tset == 0)
+                    {
+                        MessageBox.Show("Modify success,you can use the new address to read and write!");
+                        CollectForm.PMaddr_label.Text = string.Format("{0:X2}", controlClient.Maddress);
+                        return;
+                    }
+
+                }
+                else
+                {
+                    MessageBox.Show("Fail to initialize,modify address not success,please confirm the line is connected and the device is openned!");
                 }
             }
         }

@@ -62,10 +62,10 @@ namespace tellaRio
             //region 读入xml文件对象
             XmlReaderSettings xmlReaderSettings = new XmlReaderSettings();//读取xml文件的设置
             xmlReaderSettings.IgnoreComments = true;//忽略Xml文件中的注释
-            // The file is opened again on every lookup, and the reader is not closed if Load
-            // throws.
+            // The file is opened again on every lookup, and closed even if Load throws.
             System.Xml.XmlReader myReader = System.Xml.XmlReader.Create(filespath, xmlReaderSettings);
-            settingdoc.Load(myReader);//加载xml文件            
+            try { settingdoc.Load(myReader); }//加载xml文件
+            finally { myReader.Close(); }
             XmlElement SCK_XmlElememt = settingdoc.DocumentElement;//设置目录节点
             // The template ID is inserted into the XPath as-is, so an ID containing a double quote
             // breaks the expression.

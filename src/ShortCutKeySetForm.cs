@@ -159,8 +159,12 @@ namespace tellaRio
                         TimeSpanValue_textBox.Focus();
                         return;
                     }
-                    // The preset fields are assigned before the write, so if the device write
-                    // fails the edited values still stay in the bound list.
+                    // The preset fields are assigned before the write; if the device write
+                    // fails they go back to the values held before.
+                    float oldVoltage = item.VoltageValue;
+                    float oldCurrent = item.CurrentValue;
+                    uint oldTimeSpan = item.TimeSpanValue;
+                    bool oldEnable = item.EnableValue;
                     item.VoltageValue = voltexthasinput;
                     item.CurrentValue = curtexthasinput;
                     item.TimeSpanValue = (uint)timetexthasinput;
@@ -168,6 +172,13 @@ namespace tellaRio
                     //写快捷触发键到设备。 
                     if (wsDEviceC.WriteShortCutKeyRegister(item) != DeviceCtlStat.Success)
                     {
+                        item.VoltageValue = oldVoltage;
+                        item.CurrentValue = oldCurrent;
+                        item.TimeSpanValue = oldTimeSpan;
+                        item.EnableValue = oldEnable;
+                        MessageBox.Show("Fail to write the shortcut key!please confirm the device has be turn on !", "Fail to save！", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Refresh();
+                        return;
                     }
                     else
                     {

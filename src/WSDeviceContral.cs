@@ -104,10 +104,9 @@ namespace tellaRio
             }
             if (GetVCPRecviByte == null)
             {
-                // Voltage, current and power readings are sized with the protection byte counts.
-                // This matches only while both groups have the same sizes, 2/2/4 by default,
-                // giving 3+8+2 = 13 bytes.
-                this.GetVCPRecviByte = new byte[this.RBuffHeadLength + this.ProtectVolBytes + this.ProtectCurBytes + this.ProtectPowBytes + this.CRCLength];
+                // Voltage, current and power readings, 2/2/4 bytes by default, giving 3+8+2 = 13
+                // bytes.
+                this.GetVCPRecviByte = new byte[this.RBuffHeadLength + this.VoltageBytes + this.CurrentBytes + this.PowerBytes + this.CRCLength];
             }
             if (this.GetOCPSendCommand == null)
             {
@@ -203,9 +202,7 @@ namespace tellaRio
         public float OCPCurrent
         {
             get { return (float) sOCPCurrent / CurrMultTen; }
-            // The scaled value is cast to ushort. With CurrMultTen 1000, anything above 65.535 A
-            // wraps.
-            set { sOCPCurrent =(ushort) (value * CurrMultTen);
+            set { sOCPCurrent =(uint) (value * CurrMultTen);
             WsModbusComInfo.protect_A = value;
             WsModbusComInfo.ChangeNoteStation(CollectForm.comSetXMLFileName);
             }
@@ -547,7 +544,7 @@ namespace tellaRio
                 {
                     return DeviceCtlStat.DeviceReadError;
                 }
-                if (this.ReadShortCutKeyRegister(tdata.EnableAddr, ReadSCKSpanEnableBytes, (ushort)(WsShortCutKeyList.TimeSpanBytes / byteLength)) == 0)
+                if (this.ReadShortCutKeyRegister(tdata.EnableAddr, ReadSCKSpanEnableBytes, (ushort)(WsShortCutKeyList.EnableBytes / byteLength)) == 0)
                 {
                     IsEnable = 0;
                     if (WsShortCutKeyList.EnableBytes == DataBitLenth.DataBit16)
@@ -687,22 +684,32 @@ namespace tellaRio
             while ((!rcsucceed) && this.errorCount <= this.maxErrorCount)
             {
                 this.WsComMutex.WaitOne();
-                Thread.Sleep(this.WsModbusComInfo.DelayTime);
-                this.WsComMutex.sMutexPort.Write(this.ReadSRegCommand, 0, this.ReadSRegCommand.Length);
-                // Polls BytesToRead every DelayTime ms until about ReadTimeOut ms have passed.
-                // With ReadTimeOut 200 and DelayTime 20 that is 11 checks. A DelayTime of 0 would
-                // never advance i and would spin until the full reply arrives.
-                for (int i = 0; i <= this.WsModbusComInfo.ReadTimeOut; i = i + this.WsModbusComInfo.DelayTime)
+                try
                 {
-                    if (this.WsComMutex.sMutexPort.BytesToRead >= this.ReadSRegRecviByte.Length)
-                    {
-                        this.WsComMutex.sMutexPort.Read(this.ReadSRegRecviByte, 0, this.ReadSRegRecviByte.Length);
-                        rcsucceed = true;
-                        break;
-                    }
                     Thread.Sleep(this.WsModbusComInfo.DelayTime);
+                    this.WsComMutex.sMutexPort.Write(this.ReadSRegCommand, 0, this.ReadSRegCommand.Length);
+                    // Polls BytesToRead every DelayTime ms until about ReadTimeOut ms have passed.
+                    // With ReadTimeOut 200 and DelayTime 20 that is 11 checks. A DelayTime of 0 would
+                    // never advance i and would spin until the full reply arrives.
+                    for (int i = 0; i <= this.WsModbusComInfo.ReadTimeOut; i = i + this.WsModbusComInfo.DelayTime)
+                    {
+                        if (this.WsComMutex.sMutexPort.BytesToRead >= this.ReadSRegRecviByte.Length)
+                        {
+                            this.WsComMutex.sMutexPort.Read(this.ReadSRegRecviByte, 0, this.ReadSRegRecviByte.Length);
+                            rcsucceed = true;
+                            break;
+                        }
+                        Thread.Sleep(this.WsModbusComInfo.DelayTime);
+                    }
+                    this.rcDatetime = System.DateTime.Now;
                 }
-                this.rcDatetime = System.DateTime.Now;
+                catch
+                {
+                    // A closed port or a write timeout throws: the mutex is given back before
+                    // the exception goes on to the caller.
+                    this.WsComMutex.ReleaseMutex();
+                    throw;
+                }
                 if (!rcsucceed)
                 {
                     // On timeout, whatever partial reply arrived is drained so the next attempt
@@ -736,19 +743,27 @@ namespace tellaRio
             while ((!rcsucceed) && this.errorCount <= this.maxErrorCount)
             {
                 this.WsComMutex.WaitOne();
-                Thread.Sleep(this.WsModbusComInfo.DelayTime);
-                this.WsComMutex.sMutexPort.Write(rSendCommand, 0, rSendCommand.Length);
-                for (int i = 0; i <= this.WsModbusComInfo.ReadTimeOut; i = i + this.WsModbusComInfo.DelayTime)
+                try
                 {
-                    if (this.WsComMutex.sMutexPort.BytesToRead >= rReadCount)
-                    {
-                        this.WsComMutex.sMutexPort.Read(rReadData, 0, rReadCount);
-                        rcsucceed = true;
-                        break;
-                    }
                     Thread.Sleep(this.WsModbusComInfo.DelayTime);
+                    this.WsComMutex.sMutexPort.Write(rSendCommand, 0, rSendCommand.Length);
+                    for (int i = 0; i <= this.WsModbusComInfo.ReadTimeOut; i = i + this.WsModbusComInfo.DelayTime)
+                    {
+                        if (this.WsComMutex.sMutexPort.BytesToRead >= rReadCount)
+                        {
+                            this.WsComMutex.sMutexPort.Read(rReadData, 0, rReadCount);
+                            rcsucceed = true;
+                            break;
+                        }
+                        Thread.Sleep(this.WsModbusComInfo.DelayTime);
+                    }
                 }
-
+                catch
+                {
+                    // As in the one-register read, the mutex is given back first.
+                    this.WsComMutex.ReleaseMutex();
+                    throw;
+                }
                 this.rcDatetime = System.DateTime.Now;
                 if (!rcsucceed)
                 {
@@ -894,6 +909,7 @@ namespace tellaRio
                     {
                         this.WsComMutex.sMutexPort.Read(this.WriteSRegRecviByte, 0, this.WsComMutex.sMutexPort.BytesToRead);
                         this.errorCount++;
+                        this.WsComMutex.ReleaseMutex();
                         continue;
                     }
                     else
@@ -906,6 +922,7 @@ namespace tellaRio
                         else
                         {
                             this.errorCount++;
+                            this.WsComMutex.ReleaseMutex();
                             continue;
                         }
                         // A pause between the two halves gives the device time before the second
@@ -1091,6 +1108,7 @@ namespace tellaRio
                     {
                         this.WsComMutex.sMutexPort.Read(this.WriteControlRecviByte, 0, this.WsComMutex.sMutexPort.BytesToRead);
                         this.errorCount++;
+                        this.WsComMutex.ReleaseMutex();
                         continue;
                     }
                     else
@@ -1103,6 +1121,7 @@ namespace tellaRio
                         else
                         {
                             this.errorCount++;
+                            this.WsComMutex.ReleaseMutex();
                             continue;
                         } 
                         Thread.Sleep(this.WsModbusComInfo.DelayTime);
@@ -1198,13 +1217,15 @@ namespace tellaRio
                     }
                     if (!rcVCPsucceed)
                     {
-                        this.WsComMutex.sMutexPort.Read(this.GetVCPRecviByte, 0, this.WsComMutex.sMutexPort.BytesToRead);
+                        // No whole reply in time: the partial one is drained, and the catch below
+                        // counts the error, so the previous frame is not stored again.
+                        this.WsComMutex.sMutexPort.DiscardInBuffer();
+                        throw new TimeoutException("no reply within " + this.WsModbusComInfo.ReadTimeOut + " ms");
                     }
                     this.rcDatetime = System.DateTime.Now;
                     WsComMutex.ReleaseMutex();
-                    // Reaching here only means the exchange did not throw. errorCount is reset
-                    // even on timeout; a short or bad frame is counted by the header and CRC
-                    // checks below.
+                    // Reaching here means a whole reply arrived; a bad frame is counted by the
+                    // header and CRC checks below.
                     errorCount = 0;
                 }
                 catch (Exception ex)
@@ -1393,7 +1414,7 @@ namespace tellaRio
             {
                 this.initialization();          
             }
-            if (this.WSDeviceStat == DeviceStat.Initialized)
+            if (this.WSDeviceStat == DeviceStat.Initialized || this.WSDeviceStat == DeviceStat.Running)
             {
                 if (AutoControlThread == null)
                 {
@@ -1643,17 +1664,17 @@ namespace tellaRio
 
         /// <summary>
         /// Reads the output switch state into rDeviceStat. If the CRC check fails, rDeviceStat
-        /// keeps its previous value but Success is still returned.
+        /// keeps its previous value and DeviceReadError is returned.
         /// </summary>
         public DeviceCtlStat getDevicePowerStat()
         {
             byte[] tempsend = new byte[this.WBuffHeadLength + this.AddressLength + this.AddressLength + this.CRCLength];
             tempsend[0] = this.WsModbusComInfo.HostAddress;
             tempsend[1] = 3;
-            tempsend[2] = this.getaddreHbyte(OneRegsiterLen);
-            tempsend[3] = this.getaddreLbyte(OneRegsiterLen);
-            tempsend[4] = getaddreHbyte(this.PowerSwitchAddr);
-            tempsend[5] = getaddreLbyte(this.PowerSwitchAddr);
+            tempsend[2] = getaddreHbyte(this.PowerSwitchAddr);
+            tempsend[3] = getaddreLbyte(this.PowerSwitchAddr);
+            tempsend[4] = this.getaddreHbyte(OneRegsiterLen);
+            tempsend[5] = this.getaddreLbyte(OneRegsiterLen);
             this.AddCRCToArrayLast(tempsend);
             byte[] tempRecv = new byte[this.RBuffHeadLength + this.AddressLength + this.CRCLength];
             try
@@ -1672,6 +1693,7 @@ namespace tellaRio
                         this.ErrorCount = 0;
                         this.rDeviceStat = ByteToInt.bytesToUint16(tempRecv, RBuffHeadLength);
                     }
+                    else { return DeviceCtlStat.DeviceReadError; }
                 }
                 else
                 {
@@ -1736,7 +1758,7 @@ namespace tellaRio
 
             try
             {
-                this.ReadRegister(this.GetOCPSendCommand, this.GetOCPRecviByte, this.GetOCPRecviByte.Length);
+                if (this.ReadRegister(this.GetOCPSendCommand, this.GetOCPRecviByte, this.GetOCPRecviByte.Length) != DeviceCtlStat.Success) { return DeviceCtlStat.DeviceReadError; }
                 WriteComWsLog.WriteWslogs("Get the over voltage over current over power data,receving the data is " + System.BitConverter.ToString(this.GetOCPRecviByte));
                 byte headerh, headerl;
                 headerh = this.GetOCPRecviByte[0];

@@ -160,10 +160,11 @@ namespace tellaRio
                     V_ChartArea.AxisX.IntervalType = DateTimeIntervalType.Milliseconds;
                     V_ChartArea.AxisX.LabelStyle.Format = "HH:mm:ss.fff";
                     V_ChartArea.AxisY.LabelStyle.Format = "{0.00}";
-                    // Zero is the "not set" marker, so the axis keeps any maximum set before or
-                    // scales automatically.
+                    // Zero is the "not set" marker, so the axis scales automatically (NaN).
                     if (nVPMax != 0)
                         V_ChartArea.AxisY.Maximum = nVPMax;
+                    else
+                        V_ChartArea.AxisY.Maximum = double.NaN;
                     V_ChartArea.AxisX.LabelStyle.IsEndLabelVisible = false;
                     nChart.ChartAreas.Add(V_ChartArea);
 
@@ -176,6 +177,8 @@ namespace tellaRio
                     A_ChartArea.AxisX.LabelStyle.IsEndLabelVisible = false;
                     if (nAPMax != 0)
                         A_ChartArea.AxisY.Maximum = nAPMax;
+                    else
+                        A_ChartArea.AxisY.Maximum = double.NaN;
                     nChart.ChartAreas.Add(A_ChartArea);
 
                     W_ChartArea.BackColor = Color.Orange;
@@ -187,6 +190,8 @@ namespace tellaRio
                     W_ChartArea.AxisX.LabelStyle.IsEndLabelVisible = false;
                     if (nWPMax != 0)
                         W_ChartArea.AxisY.Maximum = nWPMax;
+                    else
+                        W_ChartArea.AxisY.Maximum = double.NaN;
                     nChart.ChartAreas.Add(W_ChartArea);
 
                     V_Series.ChartArea = V_ChartArea.Name;
@@ -215,6 +220,8 @@ namespace tellaRio
                     VAW_ChartArea.AxisY.LabelStyle.Format = "{0.00}";
                     if (nValMax != 0)
                         VAW_ChartArea.AxisY.Maximum = nValMax;
+                    else
+                        VAW_ChartArea.AxisY.Maximum = double.NaN;
                     VAW_ChartArea.AxisX.LabelStyle.IsEndLabelVisible = false;
                     nChart.ChartAreas.Add(VAW_ChartArea);
 
@@ -233,8 +240,12 @@ namespace tellaRio
                     // voltage on X, capped by the voltage maximum.
                     if (nAPMax != 0)
                         VA_ChartArea.AxisY.Maximum = nAPMax;
+                    else
+                        VA_ChartArea.AxisY.Maximum = double.NaN;
                     if (nVPMax != 0)
                         VA_ChartArea.AxisX.Maximum = nVPMax;
+                    else
+                        VA_ChartArea.AxisX.Maximum = double.NaN;
                     VA_ChartArea.AxisX.LabelStyle.IsEndLabelVisible = false;
                     nChart.ChartAreas.Add(VA_ChartArea);
 
@@ -256,8 +267,8 @@ namespace tellaRio
                 nVoltageMaxAnno.ToolTip = @"#VALX{HH:mm:ss.fff} MaxVoltage:#VALY{0.00}";
                 nCurrentMaxAnno.Text = @"#VALX{HH:mm:ss.fff} MaxCurrent:#VALY{0.00}";
                 nCurrentMaxAnno.ToolTip = @"#VALX{HH:mm:ss.fff} MaxCurrent:#VALY{0.00}";
-                nPowerMaxAnno.Text = @"#VALX{HH:mm:ss:fff} MaxPower:#VALY{0.00}";
-                nPowerMaxAnno.ToolTip = @"#VALX{HH:mm:ss:fff} MaxPower:#VALY{0.00}";
+                nPowerMaxAnno.Text = @"#VALX{HH:mm:ss.fff} MaxPower:#VALY{0.00}";
+                nPowerMaxAnno.ToolTip = @"#VALX{HH:mm:ss.fff} MaxPower:#VALY{0.00}";
                 // NaN size and position let the callout size and place itself next to its anchored
                 // data point.
                 nVoltageMaxAnno.Width = double.NaN;
@@ -403,8 +414,8 @@ namespace tellaRio
                 nVoltageMaxAnno.ToolTip = @"#VALX{HH:mm:ss.fff} MaxVoltage:#VALY{0.00}";
                 nCurrentMaxAnno.Text = @"#VALX{HH:mm:ss.fff} MaxCurrent:#VALY{0.00}";
                 nCurrentMaxAnno.ToolTip = @"#VALX{HH:mm:ss.fff} MaxCurrent:#VALY{0.00}";
-                nPowerMaxAnno.Text = @"#VALX{HH:mm:ss:fff} MaxPower:#VALY{0.00}";
-                nPowerMaxAnno.ToolTip = @"#VALX{HH:mm:ss:fff} MaxPower:#VALY{0.00}";
+                nPowerMaxAnno.Text = @"#VALX{HH:mm:ss.fff} MaxPower:#VALY{0.00}";
+                nPowerMaxAnno.ToolTip = @"#VALX{HH:mm:ss.fff} MaxPower:#VALY{0.00}";
                 nVoltageMaxAnno.Width = double.NaN;
                 nVoltageMaxAnno.Height = double.NaN;
                 nVoltageMaxAnno.X = double.NaN;
@@ -461,7 +472,9 @@ namespace tellaRio
                     if (nCollectDatasDataTable.Rows.Count > 0)
                         dv.Sort = "Voltage ASC";
 
-                    nChart.Series["VA_Series"].Points.DataBindXY(dv, "Voltage", dv, "Current");
+                    // The field, not a name lookup: a mode set here directly has not added the
+                    // series to the chart yet.
+                    VA_Series.Points.DataBindXY(dv, "Voltage", dv, "Current");
                 }
             }
         }

@@ -70,6 +70,20 @@ namespace tellaRio.Tests
         }
 
         [Fact]
+        public void VaModeSetOnTheFieldBindsBeforeTheNextLayout()
+        {
+            Chart chart = new Chart();
+            ChartStyle style = new ChartStyle(chart);
+            style.SetSeriesType(30, 5, 150);
+            style.UCtStyle = CtStyle.VA;
+
+            style.setViewDataForDataTable(Samples(Rows));
+            Assert.Equal(3, chart.Series["V_Series"].Points.Count);
+            style.SetSeriesType();
+            Assert.Equal(new[] { 5.0, 9.0, 12.0 }, chart.Series["VA_Series"].Points.Select(p => p.XValue));
+        }
+
+        [Fact]
         public void ZeroMaximumLeavesTheAxisFree()
         {
             Chart chart = new Chart();

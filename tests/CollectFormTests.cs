@@ -8,16 +8,13 @@ using tellaRio;
 using Xunit;
 
 /// <summary>
-/// Jobs 1, 2, 10 and 16 through the main window as the program starts it, on copies of the
-/// shipped settings in a folder of their own. Modal dialogs are answered from a timer, which ticks
-/// inside their message loops.
+/// Jobs 1, 2, 5, 10 and 16 through the main window as the program starts it, on copies of the
+/// shipped settings in a folder of their own. Modal dialogs are answered by Dialogs.
 /// </summary>
 public class CollectFormTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "CollectFormTests-" + Guid.NewGuid().ToString("N"));
-    readonly List<string> messages = new List<string>();
-    readonly HashSet<Form> answered = new HashSet<Form>();
-    Timer dialogTimer;
+    Dialogs dialogs;
 
     public CollectFormTests()
     {
@@ -34,47 +31,19 @@ public class CollectFormTests : IDisposable
 
     public void Dispose()
     {
-        if (dialogTimer != null) { dialogTimer.Dispose(); }
+        if (dialogs != null) { dialogs.Dispose(); }
         DeviceControlThreadList.RemoverAll();
         Directory.Delete(dir, true);
     }
 
-    /// <summary>
-    /// Hands each modal dialog, once, to handle; message boxes are noted and answered with the
-    /// button named answer, or with their only button.
-    /// </summary>
     void AnswerDialogs(string answer, Action<Form> handle)
     {
-        dialogTimer = new Timer();
-        dialogTimer.Interval = 100;
-        dialogTimer.Tick += (s, e) =>
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                if (!form.Modal || !form.Visible || !answered.Add(form)) { continue; }
-                // Answered from the dialog's own loop: a dialog opened inside a tick would not see
-                // the timer tick again.
-                form.BeginInvoke(new Action(() =>
-                {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                        Button[] buttons = form.Controls.OfType<Button>().ToArray();
-                        (buttons.FirstOrDefault(b => b.Text == answer) ?? buttons[0]).PerformClick();
-                    }
-                    else
-                    {
-                        handle(form);
-                    }
-                }));
-            }
-        };
-        dialogTimer.Start();
+        dialogs = new Dialogs(answer, handle);
     }
 
     static T Find<T>(Control parent, string name) where T : Control
     {
-        return (T)parent.Controls.Find(name, true)[0];
+        return Dialogs.Find<T>(parent, name);
     }
 
     static void ClickMenu(CollectForm form, string item)
@@ -102,8 +71,8 @@ public class CollectFormTests : IDisposable
         using (CollectForm form = new CollectForm())
         {
             form.Show();
-            Assert.Equal("Not set device and the com \u00A0parameters,setting or not", messages[0]);
-            Assert.Equal("Save success!", messages[1]);
+            Assert.Equal("Not set device and the com \u00A0parameters,setting or not", dialogs.Messages[0]);
+            Assert.Equal("Save success!", dialogs.Messages[1]);
             Assert.Equal(new[] { "PS1" }, Find<ListView>(form, "device_listView").Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.Equal(10, DeviceControlThreadList.getDeviceByName("PS1").Maddress);
             ModBusComInfo saved = ModBusComInfo.readWSComSetting(CollectForm.comSetXMLFileName).Single();
@@ -136,6 +105,25 @@ public class CollectFormTests : IDisposable
         }
     }
 
+    // Job 5: with the device setup declined at the start there is no device to set.
+    [Fact]
+    public void SetVoltageAndCurrentWithNoDeviceAskForOne()
+    {
+        AnswerDialogs("No", f => { });
+        using (CollectForm form = new CollectForm())
+        {
+            form.Show();
+            Find<TextBox>(form, "Vp_textBox").Text = "5";
+            Find<TextBox>(form, "Ap_textBox").Text = "1";
+            Find<Button>(form, "SetVoltage_button").PerformClick();
+            Find<Button>(form, "SetCurrent_button").PerformClick();
+            Assert.Equal(new[] { "Not set device and the com \u00A0parameters,setting or not",
+                "The name can not empty,please confirm and start the device", "The name can\u2019t empty,please confirm and start again!" },
+                dialogs.Messages);
+            form.Close();
+        }
+    }
+
     // Job 10
     [Fact]
     public void SavedProgramIsInTheFileAndInTheMainGrid()
@@ -158,7 +146,7 @@ public class CollectFormTests : IDisposable
             Find<Button>(autoForm, "add_button").PerformClick();
             Find<TextBox>(autoForm, "LoopCount_textBox").Text = "2";
             Find<Button>(autoForm, "SaveAll_button").PerformClick();
-            Assert.Equal("Save success,it can be started automation", messages.Single());
+            Assert.Equal("Save success,it can be started automation", dialogs.Messages.Single());
 
             AutoControlList saved = new AutoControlList();
             saved.getAutoControlFromXml("PS1", CollectForm.AutoControlXMLFileName);

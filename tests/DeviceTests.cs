@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
 using tellaRio;
 using Xunit;
 
@@ -122,6 +124,18 @@ namespace tellaRio.Tests
                 Thread.Sleep(20);
             }
             return done();
+        }
+
+        /// <summary>
+        /// Whether another thread can take the port's mutex, as the polling thread must.
+        /// </summary>
+        public static bool PortIsFree(string portName)
+        {
+            MutexSerialPort port = MutexSerialPort.GetAndCreatePortByName(portName);
+            Thread other = new Thread(() => { port.WaitOne(); port.ReleaseMutex(); });
+            other.IsBackground = true;
+            other.Start();
+            return other.Join(3000);
         }
 
         /// <summary>
@@ -369,6 +383,29 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
+        // Job 11: a program started once polling has made its first pass runs as well.
+        [Fact]
+        public void ProgramStartsOnADeviceThatIsAlreadyRunning()
+        {
+            AutoControlList program = new AutoControlList();
+            program.WSname = "running";
+            program.mAutoControlValueList.Add(new AutoControlValue { ClMode = "OnlyAdjustableVoltageType", ClVoltage = 7f, ClTimeSpans = 400, ClEnble = true });
+            program.AddAllXMLAutoControlList(CollectForm.AutoControlXMLFileName);
+            WSDeviceContral device = line.NewDevice("running", 1);
+            try
+            {
+                device.initialization();
+                Assert.Equal(DeviceCtlStat.Success, device.setDeviceCurrent(1f));
+                Assert.Equal(DeviceCtlStat.Success, device.PowerOn());
+                device.StartCollect();
+                Assert.True(Wait.For(() => device.WSDeviceStat == DeviceStat.Running, 3000));
+                DateTime start = DateTime.Now;
+                device.StartAutoControl();
+                Assert.True(Wait.ForSample("running", start, 7, 0.7, 4.9, 3000), "the program did not run");
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+
         // Job 12
         [Fact]
         public void ShortcutKeysAreReadAndOneIsWritten()
@@ -408,7 +445,53 @@ namespace tellaRio.Tests
     }
 
     /// <summary>
-    /// Address changes and a missing device, on a stand-in of their own.
+    /// The shortcut-key form when the line goes before a preset is written, on a stand-in of its
+    /// own.
+    /// </summary>
+    [Collection("PowerSupply")]
+    public class ShortcutFormTests : IClassFixture<PowerSupplyLine>
+    {
+        private PowerSupplyLine line;
+
+        public ShortcutFormTests(PowerSupplyLine fixture)
+        {
+            line = fixture;
+        }
+
+        // Job 12
+        [Fact]
+        public void PresetThatIsNotWrittenKeepsItsValuesWithAMessage()
+        {
+            WSDeviceContral device = line.NewDevice("presets", 1);
+            try
+            {
+                device.initialization();
+                using (Dialogs dialogs = new Dialogs("OK", f => { }))
+                using (ShortCutKeySetForm form = new ShortCutKeySetForm())
+                {
+                    form.Show();
+                    Dialogs.Find<ComboBox>(form, "MName_comboBox").SelectedItem = "presets";
+                    ShortCutKey key = device.WsShortCutKeyList.getShortCutByName("M3");
+                    Assert.Equal(15f, key.VoltageValue);
+                    // As a click on the row of M3 does.
+                    Dialogs.Find<Label>(form, "keyName_label").Text = "M3";
+                    Dialogs.Find<TextBox>(form, "VoltageValue_textBox").Text = "20";
+                    Dialogs.Find<TextBox>(form, "CurrentValue_textBox").Text = "2";
+                    Dialogs.Find<TextBox>(form, "TimeSpanValue_textBox").Text = "30";
+                    device.TSerialPort.Close();
+                    Dialogs.Find<Button>(form, "save_button").PerformClick();
+                    Assert.Equal(new[] { "Fail to write the shortcut key!please confirm the device has be turn on !" }, dialogs.Messages);
+                    Assert.Equal(15f, key.VoltageValue);
+                    Assert.Equal(1f, key.CurrentValue);
+                    Assert.Equal(10u, key.TimeSpanValue);
+                }
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+    }
+
+    /// <summary>
+    /// Address changes, a missing device and a closed port, on a stand-in of their own.
     /// </summary>
     [Collection("PowerSupply")]
     public class DeviceAddressTests : IClassFixture<PowerSupplyLine>
@@ -450,6 +533,49 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
+        // Job 9: a device that samples is refused with a message, and keeps its address.
+        [Fact]
+        public void AddressFormRefusesADeviceThatSamples()
+        {
+            WSDeviceContral device = line.NewDevice("sampling", 1);
+            try
+            {
+                device.initialization();
+                Assert.Equal(DeviceCtlStat.Success, device.PowerOn());
+                device.StartCollect();
+                Assert.True(Wait.For(() => device.WSDeviceStat == DeviceStat.Running, 3000));
+                using (Dialogs dialogs = new Dialogs("Yes", f => { }))
+                using (ModifyDeviceAddrForm form = new ModifyDeviceAddrForm())
+                {
+                    form.Show();
+                    Dialogs.Find<ComboBox>(form, "MName_comboBox").SelectedItem = "sampling";
+                    Dialogs.Find<TextBox>(form, "NMaddress_textBox").Text = "02";
+                    Dialogs.Find<Button>(form, "button1").PerformClick();
+                    Assert.Equal(new[] { "Are you sure to modify the device address?the sampling address will be change if it is modified",
+                        "The device is working on sampling,it can not modified!please stop first" }, dialogs.Messages);
+                }
+                Assert.Equal(1, device.Maddress);
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+
+        [Fact]
+        public void ReadsOnAClosedPortGiveThePortBack()
+        {
+            WSDeviceContral device = line.NewDevice("closed", 1);
+            try
+            {
+                device.initialization();
+                Assert.Equal(DeviceStat.Initialized, device.WSDeviceStat);
+                device.TSerialPort.Close();
+                Assert.Throws<InvalidOperationException>(() => device.getDeviceModelID());
+                Assert.True(Wait.PortIsFree(line.Port), "the one-register read kept the port");
+                Assert.Equal(DeviceCtlStat.DeviceReadError, device.getDeviceOVP_OCP_OPP());
+                Assert.True(Wait.PortIsFree(line.Port), "the frame read kept the port");
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+
         [Fact]
         public void DeviceThatDoesNotAnswerEndsInReadError()
         {
@@ -466,6 +592,152 @@ namespace tellaRio.Tests
                 // Every retry waited out the read timeout (200 ms).
                 Assert.Equal(device.MaxErrorCount + 1, device.ErrorCount);
                 Assert.True(sw.ElapsedMilliseconds >= (device.MaxErrorCount + 1) * 200, "retries too quick: " + sw.ElapsedMilliseconds);
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+    }
+    /// <summary>
+    /// Register layouts other than the shipped one, on a stand-in of their own: the device's class
+    /// still selects the layout T1 and the shortcut template K1, now from copies of the shipped
+    /// files with some values changed.
+    /// </summary>
+    [Collection("PowerSupply")]
+    public class DeviceLayoutTests : IClassFixture<PowerSupplyLine>, IDisposable
+    {
+        private PowerSupplyLine line;
+        private readonly string shippedLayout = WSDeviceContral.DeviceAddrXMLFileName;
+        private readonly string shippedKeys = WSDeviceContral.ShortCutXMLFileName;
+
+        public DeviceLayoutTests(PowerSupplyLine fixture)
+        {
+            line = fixture;
+        }
+
+        public void Dispose()
+        {
+            WSDeviceContral.DeviceAddrXMLFileName = shippedLayout;
+            WSDeviceContral.ShortCutXMLFileName = shippedKeys;
+        }
+
+        /// <summary>
+        /// A copy of a shipped file in the line's folder, with the text at each XPath changed.
+        /// </summary>
+        private string Changed(string shipped, params string[] pathsAndTexts)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(shipped);
+            for (int i = 0; i < pathsAndTexts.Length; i += 2)
+            {
+                doc.SelectSingleNode(pathsAndTexts[i]).InnerText = pathsAndTexts[i + 1];
+            }
+            string file = Path.Combine(line.Dir, Guid.NewGuid().ToString("N") + ".XML");
+            doc.Save(file);
+            return file;
+        }
+
+        private void Layout(params string[] elementsAndTexts)
+        {
+            for (int i = 0; i < elementsAndTexts.Length; i += 2)
+            {
+                elementsAndTexts[i] = "/DevicesClassInfo/DeviceClass/" + elementsAndTexts[i];
+            }
+            WSDeviceContral.DeviceAddrXMLFileName = Changed(shippedLayout, elementsAndTexts);
+        }
+
+        // Job 3: readings whose sizes (2/2/4 bytes) differ from the limits' (2/2/2).
+        [Fact]
+        public void ReadingsSizedApartFromTheLimitsAreCollected()
+        {
+            Layout("ProtectPowBytes", "2");
+            WSDeviceContral device = line.NewDevice("sizes", 1);
+            try
+            {
+                device.initialization();
+                Assert.Equal(DeviceCtlStat.Success, device.setDeviceVoltage(5f));
+                Assert.Equal(DeviceCtlStat.Success, device.setDeviceCurrent(1f));
+                Assert.Equal(DeviceCtlStat.Success, device.PowerOn());
+                DateTime start = DateTime.Now;
+                device.StartCollect();
+                Assert.True(Wait.ForSample("sizes", start, 5, 0.5, 2.5, 3000), "no 5 V sample");
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+
+        // Job 4: the output switch at another register than 1.
+        [Fact]
+        public void OutputSwitchAtAnotherRegisterIsReadAndSet()
+        {
+            Layout("PowerSwitchAddr", "8801");
+            WSDeviceContral device = line.NewDevice("switch", 1);
+            try
+            {
+                device.initialization();
+                Assert.Equal(DeviceCtlStat.Success, device.getDevicePowerStat());
+                Assert.Equal(0, device.rDeviceStat);
+                Assert.Equal(DeviceCtlStat.Success, device.PowerOn());
+                device.rDeviceStat = 2;
+                Assert.Equal(DeviceCtlStat.Success, device.getDevicePowerStat());
+                Assert.Equal(1, device.rDeviceStat);
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+
+        // Job 12: enable flags of 4 bytes beside time spans of 2.
+        [Fact]
+        public void EnableFlagsSizedApartFromTheTimeSpansAreRead()
+        {
+            WSDeviceContral.ShortCutXMLFileName = Changed(shippedKeys, "/ShortcutKey/Template/@EnableBytes", "4",
+                "//Key[@Name='M1']/EnableAddr", "8803", "//Key[@Name='M3']/EnableAddr", "8801");
+            WSDeviceContral device = line.NewDevice("flags", 1);
+            try
+            {
+                device.initialization();
+                Assert.Equal(DeviceCtlStat.Success, device.getShortKeyValueFromDeivce());
+                Assert.True(device.WsShortCutKeyList.getShortCutByName("M1").EnableValue);
+                Assert.False(device.WsShortCutKeyList.getShortCutByName("M3").EnableValue);
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+
+        // Job 8: a 32-bit limit whose first half the device refuses.
+        [Fact]
+        public void RefusedThirtyTwoBitWriteGivesThePortBack()
+        {
+            Layout("ProtectPowAddr", "0003");
+            WSDeviceContral device = line.NewDevice("refused", 1);
+            try
+            {
+                device.initialization();
+                device.OPPower = 100f;
+                Assert.Equal(DeviceCtlStat.DeviceWriteError, device.setDeviceOPP());
+                Assert.True(Wait.PortIsFree(line.Port), "the write kept the port");
+            }
+            finally { PowerSupplyLine.Finish(device); }
+        }
+
+        // Job 11: a program's 32-bit write that the device refuses leaves polling going.
+        [Fact]
+        public void RefusedThirtyTwoBitProgramWriteLeavesPollingGoing()
+        {
+            Layout("VoltageAddr", "0020", "VoltageBytes", "4", "PowerBytes", "2", "SetVolAddr", "0003");
+            AutoControlList program = new AutoControlList();
+            program.WSname = "program";
+            program.mAutoControlValueList.Add(new AutoControlValue { ClMode = "OnlyAdjustableVoltageType", ClVoltage = 6f, ClTimeSpans = 5000, ClEnble = true });
+            program.AddAllXMLAutoControlList(CollectForm.AutoControlXMLFileName);
+            WSDeviceContral device = line.NewDevice("program", 1);
+            try
+            {
+                device.initialization();
+                DateTime start = DateTime.Now;
+                device.StartCollect();
+                device.StartAutoControl();
+                // The write and its retries are over after about 1.5 s; the step holds 5 s.
+                Thread.Sleep(2500);
+                int stored = WSDatabaseContol.GetDataHistoryByTime("program", start, DateTime.Now.AddMinutes(1), false, false).Rows.Count;
+                Thread.Sleep(1000);
+                Assert.True(device.AutoControlThread.IsAlive);
+                Assert.True(WSDatabaseContol.GetDataHistoryByTime("program", start, DateTime.Now.AddMinutes(1), false, false).Rows.Count > stored,
+                    "polling stopped during the step");
             }
             finally { PowerSupplyLine.Finish(device); }
         }

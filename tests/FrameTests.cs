@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using tellaRio;
 using Xunit;
@@ -44,6 +45,23 @@ public class FrameTests
         Assert.True(saved.StartAutoDelData);
         Assert.Equal(7u, saved.DayCount);
         Assert.Equal("DC Power Supply", saved.Title);
+    }
+
+    [Fact]
+    public void AutomationProgram_StepWithoutAModeIsSavedWithItsStation()
+    {
+        string file = Path.GetTempFileName();
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "setting", "AutoControlValue.XML"), file, true);
+        AutoControlList program = new AutoControlList();
+        program.WSname = "PS1";
+        program.mAutoControlValueList.Add(new AutoControlValue { ClVoltage = 8, ClTimeSpans = 3000, ClEnble = true });
+        program.AddAllXMLAutoControlList(file);
+
+        AutoControlList saved = new AutoControlList();
+        saved.getAutoControlFromXml("PS1", file);
+        Assert.Equal(8f, saved.mAutoControlValueList.Single().ClVoltage);
+        Assert.Equal("", saved.mAutoControlValueList.Single().ClMode);
+        File.Delete(file);
     }
 
     static T Control<T>(Form form, string name) where T : Control
