@@ -2011,7 +2011,8 @@ namespace tellaRio
             System.Xml.XmlReaderSettings ConfigReaderSetting = new System.Xml.XmlReaderSettings();
             ConfigReaderSetting.IgnoreComments = true;//ignore the comments identified by xml
             System.Xml.XmlReader settingXmlReader = System.Xml.XmlReader.Create(SettingFilePath, ConfigReaderSetting);
-            settingdoc.Load(settingXmlReader);
+            try { settingdoc.Load(settingXmlReader); }
+            finally { settingXmlReader.Close(); }
             System.Xml.XmlElement xmlRoot = settingdoc.DocumentElement;
             string strRootTemplete = string.Format("/DevicesClassInfo/DeviceClass[@ClassTemplate=\"{0}\"]", iDStr);
             System.Xml.XmlElement classInfo = (System.Xml.XmlElement)xmlRoot.SelectSingleNode(strRootTemplete);
@@ -2027,7 +2028,8 @@ namespace tellaRio
             System.Xml.XmlReaderSettings ConfigReaderSetting = new System.Xml.XmlReaderSettings();
             ConfigReaderSetting.IgnoreComments = true;//ignore the comments identified by xml
             System.Xml.XmlReader settingXmlReader = System.Xml.XmlReader.Create(SettingFilePath, ConfigReaderSetting);
-            settingdoc.Load(settingXmlReader);
+            try { settingdoc.Load(settingXmlReader); }
+            finally { settingXmlReader.Close(); }
             System.Xml.XmlElement xmlRoot = settingdoc.DocumentElement;
             string strRootTemplete = string.Format("/ClassRulesInfo/DeviceClass[@ClassID=\"{0}\"]", iDStr);
             System.Xml.XmlElement classInfo = (System.Xml.XmlElement)xmlRoot.SelectSingleNode(strRootTemplete);
@@ -2043,7 +2045,8 @@ namespace tellaRio
             System.Xml.XmlReaderSettings ConfigReaderSetting = new System.Xml.XmlReaderSettings();
             ConfigReaderSetting.IgnoreComments = true;//ignore the comments identified by xml
             System.Xml.XmlReader settingXmlReader = System.Xml.XmlReader.Create(SettingFilePath, ConfigReaderSetting);
-            settingdoc.Load(settingXmlReader);
+            try { settingdoc.Load(settingXmlReader); }
+            finally { settingXmlReader.Close(); }
             System.Xml.XmlElement xmlRoot = settingdoc.DocumentElement;
             string strRootTemplete = string.Format("/ClassRulesInfo/DeviceModel[@ModelID=\"{0}\"]", iDStr);
             System.Xml.XmlElement classInfo = (System.Xml.XmlElement)xmlRoot.SelectSingleNode(strRootTemplete);
@@ -2061,10 +2064,10 @@ namespace tellaRio
         public void getDeviceModelForXML(string SCconfigFileName)
         {
             System.Xml.XmlDocument TempXmlDocument = new System.Xml.XmlDocument();
-            System.Xml.XmlElement CurentClassNode = findModelNodeSation(this.rModelID, TempXmlDocument, SCconfigFileName);
 
             try
             {
+                System.Xml.XmlElement CurentClassNode = findModelNodeSation(this.rModelID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
                 System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
                 this.ModelTitle = CurentClassNode.GetAttribute("ModelName").ToString();
@@ -2099,10 +2102,10 @@ namespace tellaRio
         public void getDeviceCAndSTempleteForXML(string SCconfigFileName)
         {
             System.Xml.XmlDocument TempXmlDocument = new System.Xml.XmlDocument();
-            System.Xml.XmlElement CurentClassNode = findDeviceClassNodeSation(this.rClassID, TempXmlDocument, SCconfigFileName);
             
             try
             {
+                System.Xml.XmlElement CurentClassNode = findDeviceClassNodeSation(this.rClassID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
                 System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
                 this.ClassTitle = CurentClassNode.GetAttribute("ClassName").ToString();
@@ -2141,9 +2144,9 @@ namespace tellaRio
         public void getDeviceAddrForXML(string SCconfigFileName)
         {
             System.Xml.XmlDocument TempXmlDocument = new System.Xml.XmlDocument();
-            System.Xml.XmlElement CurentClassNode = findTemplateNodeSation(this.DeviceClassTID, TempXmlDocument, SCconfigFileName);
             try
             {
+                System.Xml.XmlElement CurentClassNode = findTemplateNodeSation(this.DeviceClassTID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
                 System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
                 // ShowBit is required. If the attribute is absent, the parse throws and none of
