@@ -66,13 +66,10 @@ namespace tellaRio
                     }
                     
                 }
-               
-                xmlReader.Close();
 
                 return config;
             }
             #endregion
-            xmlReader.Close();
             return new AppInfo();
         }
 

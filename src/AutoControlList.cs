@@ -147,7 +147,6 @@ namespace tellaRio
                 }
                 root2.AppendChild(PmItemElem);
 
-                reader2.Close();
                 mDocSetting.Save(SettingFilePath);
             }
             catch (XmlException ex)
@@ -268,8 +267,6 @@ namespace tellaRio
             string commPath = string.Format("/AutoControlValue/Sation[@WSname=\"{0}\"]", iDStr);
 
             XmlElement infoElem = (XmlElement)root.SelectSingleNode(commPath);
-
-            reader.Close();
 
             return infoElem;
         }

@@ -65,13 +65,12 @@ namespace tellaRio
             // The file is opened again on every lookup, and closed even if Load throws.
             System.Xml.XmlReader myReader = System.Xml.XmlReader.Create(filespath, xmlReaderSettings);
             try { settingdoc.Load(myReader); }//加载xml文件
-            finally { myReader.Close(); }
+            finally { myReader.Close(); }//每此读取或查找结束后都要关闭xml文件
             XmlElement SCK_XmlElememt = settingdoc.DocumentElement;//设置目录节点
             // The template ID is inserted into the XPath as-is, so an ID containing a double quote
             // breaks the expression.
             string TID_xPath = string.Format("/ShortcutKey/Template[@TID=\"{0}\"]", keyString);
             System.Xml.XmlElement myXmlElememt = (System.Xml.XmlElement)SCK_XmlElememt.SelectSingleNode(TID_xPath);//获得对应的节点 
-            myReader.Close();//每此读取或查找结束后都要关闭xml文件
             return myXmlElememt;
         }
 

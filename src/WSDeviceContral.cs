@@ -2016,7 +2016,6 @@ namespace tellaRio
             System.Xml.XmlElement xmlRoot = settingdoc.DocumentElement;
             string strRootTemplete = string.Format("/DevicesClassInfo/DeviceClass[@ClassTemplate=\"{0}\"]", iDStr);
             System.Xml.XmlElement classInfo = (System.Xml.XmlElement)xmlRoot.SelectSingleNode(strRootTemplete);
-            settingXmlReader.Close();
             return classInfo;
         }
         /// <summary>
@@ -2033,7 +2032,6 @@ namespace tellaRio
             System.Xml.XmlElement xmlRoot = settingdoc.DocumentElement;
             string strRootTemplete = string.Format("/ClassRulesInfo/DeviceClass[@ClassID=\"{0}\"]", iDStr);
             System.Xml.XmlElement classInfo = (System.Xml.XmlElement)xmlRoot.SelectSingleNode(strRootTemplete);
-            settingXmlReader.Close();
             return classInfo;
 
         }
@@ -2050,7 +2048,6 @@ namespace tellaRio
             System.Xml.XmlElement xmlRoot = settingdoc.DocumentElement;
             string strRootTemplete = string.Format("/ClassRulesInfo/DeviceModel[@ModelID=\"{0}\"]", iDStr);
             System.Xml.XmlElement classInfo = (System.Xml.XmlElement)xmlRoot.SelectSingleNode(strRootTemplete);
-            settingXmlReader.Close();
             return classInfo;
         }
 
