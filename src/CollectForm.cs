@@ -650,7 +650,7 @@ namespace tellaRio
         /// <summary>
         /// Sends a new output voltage to the selected device. The device is initialized first if
         /// needed, and only programmable devices are accepted. The value must parse as a float in
-        /// the range 0 to MaxVoltage inclusive. setDeviceVoltage returns 0 on success.
+        /// the range 0 to MaxVoltage inclusive.
         /// </summary>
         private void SetVoltage_button_Click(object sender, EventArgs e)
         {
@@ -697,7 +697,7 @@ namespace tellaRio
                         return;
                     }
                 }
-                if (nWSDevice.setDeviceVoltage(eVoltage) == 0)
+                if (nWSDevice.setDeviceVoltage(eVoltage) == DeviceCtlStat.Success)
                 {
                     MessageBox.Show("Setting success!");
                 }
@@ -714,7 +714,7 @@ namespace tellaRio
 
         /// <summary>
         /// Current counterpart of SetVoltage_button_Click. The value must be in the range 0 to
-        /// MaxCurrent inclusive, and setDeviceCurrent returns 0 on success.
+        /// MaxCurrent inclusive.
         /// </summary>
         private void SetCurrent_button_Click(object sender, EventArgs e)
         {
@@ -761,7 +761,7 @@ namespace tellaRio
                         return;
                     }
                 }
-                if (nWSDevice.setDeviceCurrent(eCurrent) == 0)
+                if (nWSDevice.setDeviceCurrent(eCurrent) == DeviceCtlStat.Success)
                 {
                     MessageBox.Show("Setting success!");
                 }

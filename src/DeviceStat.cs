@@ -11,7 +11,7 @@ namespace tellaRio
     }
 
     /// <summary>
-    /// Result of one exchange with a device. Callers compare Success with 0.
+    /// Result of one exchange with a device.
     /// </summary>
     public enum DeviceCtlStat
     {

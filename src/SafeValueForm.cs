@@ -99,7 +99,7 @@ namespace tellaRio
                 if (origVoltage != ovpVult)
                 {
                     controlClient.OVPVoltage = ovpVult;
-                    if (controlClient.setDeviceOVP() != 0)
+                    if (controlClient.setDeviceOVP() != DeviceCtlStat.Success)
                     {
                         MessageBox.Show("Over voltage setting is not success!please check the device and " +
                             " the number are right or wrong!", "Data in wrong format", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -109,7 +109,7 @@ namespace tellaRio
                 if (origcurrent != ocpcurrent)
                 {
                     controlClient.OCPCurrent = ocpcurrent;
-                    if (controlClient.setDeviceOCP() != 0)
+                    if (controlClient.setDeviceOCP() != DeviceCtlStat.Success)
                     {
                         MessageBox.Show("Over current setting is not success!please check the device and " +
                            " the number are right or wrong!", "Data in wrong format", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -119,7 +119,7 @@ namespace tellaRio
                 if (origPower != oppPower)
                 {
                     controlClient.OPPower = oppPower;
-                    if (controlClient.setDeviceOPP() != 0)
+                    if (controlClient.setDeviceOPP() != DeviceCtlStat.Success)
                     {
                         MessageBox.Show("Over power setting is not success!please check the device and " +
                           " the number are right or wrong!", "Data in wrong format", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -416,7 +416,7 @@ namespace tellaRio
         //ClassID
         public DeviceCtlStat getDeviceClassID()
         {
-            if (ReadRegister(this.ClassDetialAddr) == 0)
+            if (ReadRegister(this.ClassDetialAddr) == DeviceCtlStat.Success)
             {
                 // The two bytes of the class register are read as two characters to form the class
                 // ID string.
@@ -434,7 +434,7 @@ namespace tellaRio
         //ModelID
         public DeviceCtlStat getDeviceModelID()
         {
-            if ((ReadRegister(this.ModelAddr) == 0))
+            if ((ReadRegister(this.ModelAddr) == DeviceCtlStat.Success))
             {
                 byte Modelhbyte = ReadSRegRecviByte[this.RBuffHeadLength];
                 byte Modellbyte = ReadSRegRecviByte[this.RBuffHeadLength + 1];
@@ -451,7 +451,7 @@ namespace tellaRio
         // The length of data Decimal  len point input,output current power
         public DeviceCtlStat getDeviceDecimal()
         {
-            if ((ReadRegister(this.DecimalsAddr) == 0))
+            if ((ReadRegister(this.DecimalsAddr) == DeviceCtlStat.Success))
             {
                 byte dot_len = ReadSRegRecviByte[this.RBuffHeadLength];
                 byte dot_lv;
@@ -497,7 +497,7 @@ namespace tellaRio
             {
                 // The register count is bytes / byteLength. For example, 4 voltage bytes means 2
                 // registers.
-                if ((this.ReadShortCutKeyRegister(tdata.VoltageAddr,ReadSCKVolRecviByte,(ushort)(WsShortCutKeyList.VoltageBytes/byteLength)) == 0))
+                if ((this.ReadShortCutKeyRegister(tdata.VoltageAddr,ReadSCKVolRecviByte,(ushort)(WsShortCutKeyList.VoltageBytes/byteLength)) == DeviceCtlStat.Success))
                 {
                     if (WsShortCutKeyList.VoltageBytes == DataBitLenth.DataBit16)
                     {
@@ -514,7 +514,7 @@ namespace tellaRio
                 {
                     return DeviceCtlStat.DeviceReadError;
                 }
-                if ((this.ReadShortCutKeyRegister(tdata.CurrentAddr, ReadSCKCurrRecviByte, (ushort)(WsShortCutKeyList.CurrentBytes / byteLength)) == 0))
+                if ((this.ReadShortCutKeyRegister(tdata.CurrentAddr, ReadSCKCurrRecviByte, (ushort)(WsShortCutKeyList.CurrentBytes / byteLength)) == DeviceCtlStat.Success))
                 {
                     if (WsShortCutKeyList.CurrentBytes == DataBitLenth.DataBit16)
                     {
@@ -529,7 +529,7 @@ namespace tellaRio
                 {
                     return DeviceCtlStat.DeviceReadError;
                 }
-                if ((this.ReadShortCutKeyRegister(tdata.TimeSpanAddr, ReadSCKSpanTimeRecviByte, (ushort)(WsShortCutKeyList.TimeSpanBytes / byteLength)) == 0))
+                if ((this.ReadShortCutKeyRegister(tdata.TimeSpanAddr, ReadSCKSpanTimeRecviByte, (ushort)(WsShortCutKeyList.TimeSpanBytes / byteLength)) == DeviceCtlStat.Success))
                 {
                     if (WsShortCutKeyList.TimeSpanBytes == DataBitLenth.DataBit16)
                     {
@@ -544,7 +544,7 @@ namespace tellaRio
                 {
                     return DeviceCtlStat.DeviceReadError;
                 }
-                if (this.ReadShortCutKeyRegister(tdata.EnableAddr, ReadSCKSpanEnableBytes, (ushort)(WsShortCutKeyList.EnableBytes / byteLength)) == 0)
+                if (this.ReadShortCutKeyRegister(tdata.EnableAddr, ReadSCKSpanEnableBytes, (ushort)(WsShortCutKeyList.EnableBytes / byteLength)) == DeviceCtlStat.Success)
                 {
                     IsEnable = 0;
                     if (WsShortCutKeyList.EnableBytes == DataBitLenth.DataBit16)
