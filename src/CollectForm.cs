@@ -819,7 +819,7 @@ namespace tellaRio
         //end
         private void OutPCollectDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ExportCVSForm frmOutPcollectData = new ExportCVSForm();
+            ExportCSVForm frmOutPcollectData = new ExportCSVForm();
             frmOutPcollectData.ShowDialog();
         }
     }

@@ -15,31 +15,31 @@ namespace tellaRio
     class ExportCSV
     {
         /// <summary>
-        /// These statics hold the state of a single export at a time; ExportToSvc starts each
+        /// These statics hold the state of a single export at a time; ExportToCSV starts each
         /// export's count at 0.
         /// </summary>
         public static int ExpMaxRows = 0;
         public static int ExpIndexRows = 0;
         public static string csvFileName = "";
-        public static ExportCVSForm showMessageForm;
+        public static ExportCSVForm showMessageForm;
         /// <summary>
         /// 委托
         /// </summary>
         /// <param name="myForm"></param>
-        private delegate void ExportCSVShow(ExportCVSForm myForm);
+        private delegate void ExportCSVShow(ExportCSVForm myForm);
 
         /// <summary>
         /// 导出数据
         /// </summary>
         /// <param name="myForm"></param>
-        private static void ExportDatas(ExportCVSForm myForm)
+        private static void ExportDatas(ExportCSVForm myForm)
         {
             // When called off the UI thread, the same method is re-run on the form's thread
             // through Invoke, which blocks the export until the progress bar is updated.
             if (!myForm.InvokeRequired)
             {
                 // Maximum is set on showMessageForm, but the value on myForm; both are always the
-                // same form when called from ExportToSvc.
+                // same form when called from ExportToCSV.
                 showMessageForm.Exp_progressBar.Maximum = ExportCSV.ExpMaxRows;
                 myForm.Exp_progressBar.Value = ExportCSV.ExpIndexRows;
                 myForm.Epre_label.Text = "total" + ExportCSV.ExpMaxRows.ToString() + "recordsExporting:" + ExportCSV.ExpIndexRows.ToString() + "条数据！";
@@ -62,7 +62,7 @@ namespace tellaRio
         /// </summary>
         /// <param name="dt"></param>
         /// <param name="savaPath"></param>
-        public static void ExportToSvc(DataTable dt, string savaPath)
+        public static void ExportToCSV(DataTable dt, string savaPath)
         {           
             csvFileName = savaPath;
             string csvExtension = Path.GetExtension(csvFileName);

@@ -138,7 +138,7 @@ public class DataFormsTests : IDisposable
         }
     }
 
-    string[] Export(ExportCVSForm form, string fileName)
+    string[] Export(ExportCSVForm form, string fileName)
     {
         form.FileName_textBox.Text = fileName;
         form.Export_button.PerformClick();
@@ -147,10 +147,10 @@ public class DataFormsTests : IDisposable
     }
 
     [Fact]
-    public void ExportCVSForm_Export_WritesTheDevicesSamplesInTheWindow()
+    public void ExportCSVForm_Export_WritesTheDevicesSamplesInTheWindow()
     {
         string fileName = Path.Combine(workDir, "window.csv");
-        using (ExportCVSForm form = new ExportCVSForm())
+        using (ExportCSVForm form = new ExportCSVForm())
         {
             form.Show();
             ChooseDeviceAndWindow(form.MName_comboBox, form.beginTime_dateTimePicker, form.endTime_dateTimePicker);
@@ -171,9 +171,9 @@ public class DataFormsTests : IDisposable
     }
 
     [Fact]
-    public void ExportCVSForm_AllDevicesAllTime_ExportsEverySampleEachTime()
+    public void ExportCSVForm_AllDevicesAllTime_ExportsEverySampleEachTime()
     {
-        using (ExportCVSForm form = new ExportCVSForm())
+        using (ExportCSVForm form = new ExportCSVForm())
         {
             form.Show();
             form.AllTime_checkBox.Checked = true;

@@ -1,6 +1,6 @@
 namespace tellaRio
 {
-    partial class ExportCVSForm
+    partial class ExportCSVForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -188,7 +188,7 @@ namespace tellaRio
             this.Export_saveFileDialog.Filter = "CSV files (*.csv)|*.csv";
             this.Export_saveFileDialog.Title = "Export sampling data";
             // 
-            // ExportCVSForm
+            // ExportCSVForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -200,11 +200,11 @@ namespace tellaRio
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "ExportCVSForm";
+            this.Name = "ExportCSVForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Export sampling data";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ExportCVSForm_FormClosing);
-            this.Load += new System.EventHandler(this.ExportCVSForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ExportCSVForm_FormClosing);
+            this.Load += new System.EventHandler(this.ExportCSVForm_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

@@ -10,18 +10,18 @@ namespace tellaRio
     /// time, to a CSV file. A worker thread reads the samples and writes them through ExportCSV,
     /// which moves this form's progress bar and label.
     /// </summary>
-    public partial class ExportCVSForm : Form
+    public partial class ExportCSVForm : Form
     {
         delegate void setExportResult(int nRowCount, string errorMessage);
         private string exportFileName = "";
         private bool exporting = false;
 
-        public ExportCVSForm()
+        public ExportCSVForm()
         {
             InitializeComponent();
         }
 
-        private void ExportCVSForm_Load(object sender, EventArgs e)
+        private void ExportCSVForm_Load(object sender, EventArgs e)
         {
             this.MName_comboBox.Items.Clear();
             foreach (WSDeviceContral Item in DeviceControlThreadList.MClientList)
@@ -109,7 +109,7 @@ namespace tellaRio
                 if (nRowCount > 0)
                 {
                     ExportCSV.showMessageForm = this;
-                    ExportCSV.ExportToSvc(nDataTable, exportFileName);
+                    ExportCSV.ExportToCSV(nDataTable, exportFileName);
                 }
             }
             catch (Exception ex)
@@ -143,7 +143,7 @@ namespace tellaRio
             }
         }
 
-        private void ExportCVSForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void ExportCSVForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // ExportCSV reports every row to this form, so it stays open until the export ends.
             if (exporting)
