@@ -290,7 +290,7 @@ namespace tellaRio
             this.Vp_textBox.Size = new System.Drawing.Size(99, 21);
             this.Vp_textBox.TabIndex = 3;
             this.Vp_textBox.Text = "0";
-            this.Vp_textBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Vs_textBox_KeyPress);
+            this.Vp_textBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Vp_textBox_KeyPress);
             // 
             // V_lbDigitalMeter
             // 

@@ -21,11 +21,11 @@ namespace tellaRio
         public static DataGridView PAutoCtl_dataGridView;
         static Thread GetLateInfoThead = null;
         delegate void setSationChart(CollectForm myMainForm);
-        delegate void setSationTextInfo(WSDeviceContral deviceLataColInfo);          //执行单片机实时数据的读取
+        delegate void setSationTextInfo(WSDeviceContral nWSDevice);          //执行单片机实时数据的读取
         public String indexMName;
         bool GLIThreadStop;
         static ChartStyle collectChartStyle; //图表显示类        
-        private Font lastDataViewColor;
+        private Font lastDataViewFont;
         // The active program step's font, made once: an empty family name makes it fall back to
         // the default family at 12 pt bold.
         private Font stepFont = new Font("", 12, FontStyle.Bold);
@@ -65,7 +65,7 @@ namespace tellaRio
         /// form's controls. A call from the refresh thread is marshalled through Invoke, because
         /// controls may be touched only on the UI thread.
         /// </summary>
-        private void setSationReal(WSDeviceContral myLataColInfo)//设置实时数据
+        private void setSationReal(WSDeviceContral nWSDevice)//设置实时数据
         {
             if (!this.InvokeRequired)
             {
@@ -75,10 +75,10 @@ namespace tellaRio
                 // integer digits. For 12.345 V with ShowBit 4: DightCount = 2, giving "00.00". The
                 // dot is left out when the integer digits reach ShowBit. For 123.4 with ShowBit 3
                 // the format is "0000".
-                int DightCount = ((int)myLataColInfo.rVoltage).ToString().Length;
-                for (Int16 i = 0; i <= myLataColInfo.ShowBit; i++)//设置数字位数及小数显示位置
+                int DightCount = ((int)nWSDevice.rVoltage).ToString().Length;
+                for (Int16 i = 0; i <= nWSDevice.ShowBit; i++)//设置数字位数及小数显示位置
                 {
-                    if (i == DightCount && i != myLataColInfo.ShowBit)
+                    if (i == DightCount && i != nWSDevice.ShowBit)
                     {
                         formatstr += ".";
                     }
@@ -88,15 +88,15 @@ namespace tellaRio
                     }
                 }
                 V_lbDigitalMeter.Format = formatstr;
-                V_lbDigitalMeter.Value = (Double)myLataColInfo.rVoltage;
+                V_lbDigitalMeter.Value = (Double)nWSDevice.rVoltage;
 
                 formatstr = "";
                 formatstr = "";
                 // Same format rule as the voltage meter, applied to current.
-                DightCount = ((int)myLataColInfo.rCurrent).ToString().Length;
-                for (Int16 i = 0; i <= myLataColInfo.ShowBit; i++)//设置数字位数及小数显示位置
+                DightCount = ((int)nWSDevice.rCurrent).ToString().Length;
+                for (Int16 i = 0; i <= nWSDevice.ShowBit; i++)//设置数字位数及小数显示位置
                 {
-                    if (i == DightCount && i != myLataColInfo.ShowBit)
+                    if (i == DightCount && i != nWSDevice.ShowBit)
                     {
                         formatstr += ".";
                     }
@@ -106,14 +106,14 @@ namespace tellaRio
                     }
                 }
                 A_lbDigitalMeter.Format = formatstr;
-                A_lbDigitalMeter.Value = (Double)myLataColInfo.rCurrent;
+                A_lbDigitalMeter.Value = (Double)nWSDevice.rCurrent;
 
                 formatstr = "";
                 // Same format rule again, applied to power.
-                DightCount = ((int)myLataColInfo.rPower).ToString().Length;
-                for (Int16 i = 0; i <= myLataColInfo.ShowBit; i++)//设置数字位数及小数显示位置
+                DightCount = ((int)nWSDevice.rPower).ToString().Length;
+                for (Int16 i = 0; i <= nWSDevice.ShowBit; i++)//设置数字位数及小数显示位置
                 {
-                    if (i == DightCount && i != myLataColInfo.ShowBit)
+                    if (i == DightCount && i != nWSDevice.ShowBit)
                     {
                         formatstr += ".";
                     }
@@ -123,28 +123,28 @@ namespace tellaRio
                     }
                 }
                 W_lbDigitalMeter.Format = formatstr;
-                W_lbDigitalMeter.Value = (Double)myLataColInfo.rPower;
-                WriteComWsLog.WriteWslogs(V_lbDigitalMeter.Format + "  " + myLataColInfo.rVoltage.ToString());
-                Vp_label.Text = myLataColInfo.rOVPVoltage.ToString();
-                Ap_label.Text = myLataColInfo.rOCPCurrent.ToString();
-                Wp_label.Text = myLataColInfo.rOPPower.ToString();
-                ex_label.Text = myLataColInfo.WsAutoControlList.indexLoopCount.ToString();
+                W_lbDigitalMeter.Value = (Double)nWSDevice.rPower;
+                WriteComWsLog.WriteWslogs(V_lbDigitalMeter.Format + "  " + nWSDevice.rVoltage.ToString());
+                Vp_label.Text = nWSDevice.rOVPVoltage.ToString();
+                Ap_label.Text = nWSDevice.rOCPCurrent.ToString();
+                Wp_label.Text = nWSDevice.rOPPower.ToString();
+                ex_label.Text = nWSDevice.WsAutoControlList.indexLoopCount.ToString();
                 Int32 mindex = -1;
                 // indexAutoContolValue is null when no program step is active. mindex then stays
                 // -1 and Listindex shows 0.
-                if (myLataColInfo.WsAutoControlList.indexAutoContolValue != null)
+                if (nWSDevice.WsAutoControlList.indexAutoContolValue != null)
                 {
-                    mindex = myLataColInfo.WsAutoControlList.mAutoControlValueList.IndexOf(myLataColInfo.WsAutoControlList.indexAutoContolValue);
+                    mindex = nWSDevice.WsAutoControlList.mAutoControlValueList.IndexOf(nWSDevice.WsAutoControlList.indexAutoContolValue);
 
                     // The countdown is shown only while loops remain. Once indexLoopCount equals
                     // loopCount the label keeps its last text.
-                    if (myLataColInfo.WsAutoControlList.indexLoopCount != myLataColInfo.WsAutoControlList.loopCount)
+                    if (nWSDevice.WsAutoControlList.indexLoopCount != nWSDevice.WsAutoControlList.loopCount)
                     {
                         // The next step is due at LastCollectTime plus the current step's
                         // ClTimeSpans, in milliseconds. Duration() makes the span absolute, so an
                         // overdue step still shows a positive time. Example: a step of 90500 ms
                         // started 500 ms ago shows "0H1m30s0ms".
-                        DateTime dt2 = myLataColInfo.WsAutoControlList.LastCollectTime.AddMilliseconds(myLataColInfo.WsAutoControlList.indexAutoContolValue.ClTimeSpans);
+                        DateTime dt2 = nWSDevice.WsAutoControlList.LastCollectTime.AddMilliseconds(nWSDevice.WsAutoControlList.indexAutoContolValue.ClTimeSpans);
                         DateTime dt1 = System.DateTime.Now;
                         TimeSpan substract = dt2.Subtract(dt1);
                         TimeSpan ts = substract.Duration();
@@ -162,26 +162,26 @@ namespace tellaRio
                         AutoCtl_dataGridView.SelectedRows[0].DefaultCellStyle.ForeColor = Color.Green;
                         if (mindex == 0)
                         {
-                            AutoCtl_dataGridView.Rows[AutoCtl_dataGridView.Rows.Count - 1].DefaultCellStyle.Font = lastDataViewColor;
+                            AutoCtl_dataGridView.Rows[AutoCtl_dataGridView.Rows.Count - 1].DefaultCellStyle.Font = lastDataViewFont;
                         }
                         else
                         {
-                            AutoCtl_dataGridView.Rows[mindex - 1].DefaultCellStyle.Font = lastDataViewColor;
+                            AutoCtl_dataGridView.Rows[mindex - 1].DefaultCellStyle.Font = lastDataViewFont;
                         }
                     }
                 }
                 // Shown 1-based: step index 0 displays as 1, and no active step displays as 0.
                 Listindex_label.Text = (mindex + 1).ToString();
-                MaxVoltage_label.Text = myLataColInfo.MaxVoltage.ToString();
-                MaxCurrent_label.Text = myLataColInfo.MaxCurrent.ToString();
-                MaxPower_label.Text = myLataColInfo.MaxPower.ToString();
-                device_label.Text = myLataColInfo.ClassTitle + myLataColInfo.ModelTitle;
+                MaxVoltage_label.Text = nWSDevice.MaxVoltage.ToString();
+                MaxCurrent_label.Text = nWSDevice.MaxCurrent.ToString();
+                MaxPower_label.Text = nWSDevice.MaxPower.ToString();
+                device_label.Text = nWSDevice.ClassTitle + nWSDevice.ModelTitle;
 
             }
             else
             {
                 setSationTextInfo d = new setSationTextInfo(setSationReal);
-                this.Invoke(d, new object[] { myLataColInfo });
+                this.Invoke(d, new object[] { nWSDevice });
             }
         }
         /// <summary>
@@ -203,7 +203,7 @@ namespace tellaRio
             nScaleMaxY = nScaleMaxY * 1.05f;
             return nScaleMaxY;
         }
-        private void Vs_textBox_KeyPress(object sender, KeyPressEventArgs e)
+        private void Vp_textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
         }
         private void ComSettingToolStripMenuItem_Click(object sender, EventArgs e)
@@ -408,8 +408,8 @@ namespace tellaRio
         }
         private void BaseSettingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AppSetForm frmLogin = new AppSetForm();
-            frmLogin.ShowDialog();
+            AppSetForm frmAppSet = new AppSetForm();
+            frmAppSet.ShowDialog();
         }
         private void MName_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -469,7 +469,7 @@ namespace tellaRio
                 }
                 else
                 {
-                    // Declining setup returns before lastDataViewColor is captured.
+                    // Declining setup returns before lastDataViewFont is captured.
                     return;
                 }
             }
@@ -479,7 +479,7 @@ namespace tellaRio
             }
             // This is the grid's default row font. It is later used to un-highlight the previous
             // program step.
-            lastDataViewColor = AutoCtl_dataGridView.RowsDefaultCellStyle.Font;
+            lastDataViewFont = AutoCtl_dataGridView.RowsDefaultCellStyle.Font;
         }
 
         /// <summary>

@@ -112,13 +112,13 @@ namespace tellaRio
                     for (int i = 0; i < SCKnodeList.Count; i++)
                     {
                         ShortCutKey mShortCutKey = new ShortCutKey();//实例化一个快捷键
-                        XmlElement openCAN1 = (XmlElement)SCKnodeList[i];//读出定义值的XML文件的指针
-                        XmlNodeList openCAN_nodeList = openCAN1.ChildNodes;//得到此站下的参数
-                        mShortCutKey.keyID = openCAN1.GetAttribute("ID").ToString();
-                        mShortCutKey.KeyName = openCAN1.GetAttribute("Name").ToString();
+                        XmlElement keyElement = (XmlElement)SCKnodeList[i];//读出定义值的XML文件的指针
+                        XmlNodeList keyNodeList = keyElement.ChildNodes;//得到此站下的参数
+                        mShortCutKey.keyID = keyElement.GetAttribute("ID").ToString();
+                        mShortCutKey.KeyName = keyElement.GetAttribute("Name").ToString();
 
-                        #region foreach (XmlNode keyValue_node in openCAN_nodeList)//检查此资料站的子资料
-                        foreach (XmlNode keyValue_node in openCAN_nodeList)//检查此资料站的子资料
+                        #region foreach (XmlNode keyValue_node in keyNodeList)//检查此资料站的子资料
+                        foreach (XmlNode keyValue_node in keyNodeList)//检查此资料站的子资料
                         {
                             if (keyValue_node.Name == "VoltageAddr")
                             {
