@@ -46,8 +46,8 @@ namespace tellaRio
 
                 // bool.Parse accepts the "True" and "False" strings that AddAppSettingToXML
                 // writes.
-                config.StartAutoDelData = bool.Parse(xe1.GetAttribute("StartAutoDelData").ToString());
-                config.DayCount = Convert.ToUInt32(xe1.GetAttribute("DayCount").ToString());
+                config.StartAutoDelData = bool.Parse(xe1.GetAttribute("StartAutoDelData"));
+                config.DayCount = Convert.ToUInt32(xe1.GetAttribute("DayCount"));
 
                 XmlNodeList xNodexe = xe1.ChildNodes;
                 foreach (XmlNode xn in xNodexe)

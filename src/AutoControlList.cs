@@ -296,10 +296,10 @@ namespace tellaRio
                 {
                     XmlNodeList nodelist = rootElem.ChildNodes;//已经保存在该序列内的值
 
-                    int listCount = int.Parse(rootElem.GetAttribute("ListCount").ToString());
+                    int listCount = int.Parse(rootElem.GetAttribute("ListCount"));
                     // loopCount is overwritten only when the station exists. Otherwise it keeps
                     // its current value, which starts at 1.
-                    this.loopCount = int.Parse(rootElem.GetAttribute("LoopCount").ToString());
+                    this.loopCount = int.Parse(rootElem.GetAttribute("LoopCount"));
 
                 for (int i = 0; i < nodelist.Count; i++)
                 {

@@ -88,7 +88,7 @@ namespace tellaRio
                     }
                 }
                 V_lbDigitalMeter.Format = formatstr;
-                V_lbDigitalMeter.Value = (Double)nWSDevice.rVoltage;
+                V_lbDigitalMeter.Value = nWSDevice.rVoltage;
 
                 formatstr = "";
                 formatstr = "";
@@ -106,7 +106,7 @@ namespace tellaRio
                     }
                 }
                 A_lbDigitalMeter.Format = formatstr;
-                A_lbDigitalMeter.Value = (Double)nWSDevice.rCurrent;
+                A_lbDigitalMeter.Value = nWSDevice.rCurrent;
 
                 formatstr = "";
                 // Same format rule again, applied to power.
@@ -123,7 +123,7 @@ namespace tellaRio
                     }
                 }
                 W_lbDigitalMeter.Format = formatstr;
-                W_lbDigitalMeter.Value = (Double)nWSDevice.rPower;
+                W_lbDigitalMeter.Value = nWSDevice.rPower;
                 WriteComWsLog.WriteWslogs(V_lbDigitalMeter.Format + "  " + nWSDevice.rVoltage.ToString());
                 Vp_label.Text = nWSDevice.rOVPVoltage.ToString();
                 Ap_label.Text = nWSDevice.rOCPCurrent.ToString();

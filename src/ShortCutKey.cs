@@ -99,12 +99,12 @@ namespace tellaRio
                     // KeyCount is parsed but not used; the loop runs over the actual child nodes.
                     // A missing attribute gives an empty string, and int.Parse then throws
                     // FormatException.
-                    int KeyCount = int.Parse(myXmlElememt.GetAttribute("KeyCount").ToString());//读入定义站的属性
-                    ClassName = myXmlElememt.GetAttribute("ClassName").ToString();//读入定义站的属性
-                    VoltageBytes = UInt16.Parse(myXmlElememt.GetAttribute("VoltageBytes").ToString());//读入定义站的属性
-                    CurrentBytes = UInt16.Parse(myXmlElememt.GetAttribute("CurrentBytes").ToString());//读入定义站的属性
-                    EnableBytes = UInt16.Parse(myXmlElememt.GetAttribute("EnableBytes").ToString());//读入定义站的属性
-                    TimeSpanBytes = UInt16.Parse(myXmlElememt.GetAttribute("TimeSpanBytes").ToString());//读入定义站的属性
+                    int KeyCount = int.Parse(myXmlElememt.GetAttribute("KeyCount"));//读入定义站的属性
+                    ClassName = myXmlElememt.GetAttribute("ClassName");//读入定义站的属性
+                    VoltageBytes = UInt16.Parse(myXmlElememt.GetAttribute("VoltageBytes"));//读入定义站的属性
+                    CurrentBytes = UInt16.Parse(myXmlElememt.GetAttribute("CurrentBytes"));//读入定义站的属性
+                    EnableBytes = UInt16.Parse(myXmlElememt.GetAttribute("EnableBytes"));//读入定义站的属性
+                    TimeSpanBytes = UInt16.Parse(myXmlElememt.GetAttribute("TimeSpanBytes"));//读入定义站的属性
                     mShortCutKeyList.Clear();//清除快捷键列表
 
                     // Every child is cast to XmlElement, so a text node between templates throws
@@ -114,8 +114,8 @@ namespace tellaRio
                         ShortCutKey mShortCutKey = new ShortCutKey();//实例化一个快捷键
                         XmlElement keyElement = (XmlElement)SCKnodeList[i];//读出定义值的XML文件的指针
                         XmlNodeList keyNodeList = keyElement.ChildNodes;//得到此站下的参数
-                        mShortCutKey.keyID = keyElement.GetAttribute("ID").ToString();
-                        mShortCutKey.KeyName = keyElement.GetAttribute("Name").ToString();
+                        mShortCutKey.keyID = keyElement.GetAttribute("ID");
+                        mShortCutKey.KeyName = keyElement.GetAttribute("Name");
 
                         #region foreach (XmlNode keyValue_node in keyNodeList)//检查此资料站的子资料
                         foreach (XmlNode keyValue_node in keyNodeList)//检查此资料站的子资料

@@ -1958,7 +1958,7 @@ namespace tellaRio
             }
             else if (this.WsShortCutKeyList.TimeSpanBytes == DataBitLenth.DataBit32)
             {
-               UInt32 tTimeSpan = (UInt32)(wrShortCutKey.TimeSpanValue);
+               UInt32 tTimeSpan = wrShortCutKey.TimeSpanValue;
                 if (this.WriteRegister(wrShortCutKey.TimeSpanAddr,tTimeSpan) != DeviceCtlStat.Success) { return DeviceCtlStat.DeviceWriteError; }
             }
 
@@ -2067,8 +2067,8 @@ namespace tellaRio
                 System.Xml.XmlElement CurentClassNode = findModelNodeSation(this.rModelID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
                 System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
-                this.ModelTitle = CurentClassNode.GetAttribute("ModelName").ToString();
-                System.Xml.XmlNodeList tcNodeList = (System.Xml.XmlNodeList)CurentClassNode.ChildNodes;
+                this.ModelTitle = CurentClassNode.GetAttribute("ModelName");
+                System.Xml.XmlNodeList tcNodeList = CurentClassNode.ChildNodes;
                 foreach (System.Xml.XmlNode tNode in tcNodeList)
                 {
                     if (tNode.Name == "MaxVoltage")
@@ -2105,8 +2105,8 @@ namespace tellaRio
                 System.Xml.XmlElement CurentClassNode = findDeviceClassNodeSation(this.rClassID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
                 System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
-                this.ClassTitle = CurentClassNode.GetAttribute("ClassName").ToString();
-                System.Xml.XmlNodeList tcNodeList = (System.Xml.XmlNodeList)CurentClassNode.ChildNodes;
+                this.ClassTitle = CurentClassNode.GetAttribute("ClassName");
+                System.Xml.XmlNodeList tcNodeList = CurentClassNode.ChildNodes;
                 foreach (System.Xml.XmlNode tNode in tcNodeList)
                 {
                     if (tNode.Name == "ClassTemplate")
@@ -2148,14 +2148,14 @@ namespace tellaRio
                 System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
                 // ShowBit is required. If the attribute is absent, the parse throws and none of
                 // the addresses are read.
-                this.ShowBit = ushort.Parse(CurentClassNode.GetAttribute("ShowBit").ToString());
-                this.DeviceClassName = CurentClassNode.GetAttribute("ClassName").ToString();
-                System.Xml.XmlNodeList tcNodeList = (System.Xml.XmlNodeList)CurentClassNode.ChildNodes;
+                this.ShowBit = ushort.Parse(CurentClassNode.GetAttribute("ShowBit"));
+                this.DeviceClassName = CurentClassNode.GetAttribute("ClassName");
+                System.Xml.XmlNodeList tcNodeList = CurentClassNode.ChildNodes;
                 foreach (System.Xml.XmlNode tNode in tcNodeList)
                 {
                     if (tNode.Name == "PowerSwitchAddr")
                     {
-                        this.PowerSwitchAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.PowerSwitchAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "PowerSwitchBytes")
                     {
@@ -2163,7 +2163,7 @@ namespace tellaRio
                     }
                     else if (tNode.Name == "ProtectStatAddr")
                     {
-                        this.ProtectStatAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.ProtectStatAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "ProtectStatBytes")
                     {
@@ -2171,7 +2171,7 @@ namespace tellaRio
                     }
                     else if (tNode.Name == "ModelAddr")
                     {
-                        this.ModelAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.ModelAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "ModelBytes")
                     {
@@ -2179,7 +2179,7 @@ namespace tellaRio
                     }
                     else if (tNode.Name == "ClassDetialAddr")
                     {
-                        this.ClassDetialAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.ClassDetialAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "ClassDetialBytes")
                     {
@@ -2187,7 +2187,7 @@ namespace tellaRio
                     }
                     else if (tNode.Name == "DecimalsAddr")
                     {
-                        this.DecimalsAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.DecimalsAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "DecimalsBytes")
                     {
@@ -2195,131 +2195,131 @@ namespace tellaRio
                     }
                     else if (tNode.Name == "VoltageAddr")
                     {
-                        this.VoltageAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.VoltageAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "VoltageBytes")
                     {
-                        this.VoltageBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.VoltageBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "CurrentAddr")
                     {
-                        this.CurrentAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.CurrentAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "CurrentBytes")
                     {
-                        this.CurrentBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.CurrentBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "PowerAddr")
                     {
-                        this.PowerAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.PowerAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "PowerBytes")
                     {
-                        this.PowerBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.PowerBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "PowerCalAddr")
                     {
-                        this.PowerCalAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.PowerCalAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "PowerCalBytes")
                     {
-                        this.PowerCalBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.PowerCalBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "ProtectVolAddr")
                     {
-                        this.ProtectVolAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.ProtectVolAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "ProtectVolBytes")
                     {
-                        this.ProtectVolBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.ProtectVolBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "ProtectCurAddr")
                     {
-                        this.ProtectCurAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.ProtectCurAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "ProtectCurBytes")
                     {
-                        this.ProtectCurBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.ProtectCurBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "ProtectPowAddr")
                     {
-                        this.ProtectPowAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.ProtectPowAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "ProtectPowBytes")
                     {
-                        this.ProtectPowBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.ProtectPowBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "PowerStatAddr")
                     {
-                        this.PowerStatAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.PowerStatAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "PowerStatBytes")
                     {
-                        this.PowerStatBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.PowerStatBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "defaultShowAddr")
                     {
-                        this.defaultShowAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.defaultShowAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "defaultShowBytes")
                     {
-                        this.defaultShowBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.defaultShowBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "SCPAddr")
                     {
-                        this.SCPAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.SCPAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "SCPBytes")
                     {
-                        this.SCPBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.SCPBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "BuzzerAddr")
                     {
-                        this.BuzzerAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.BuzzerAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "BuzzerBytes")
                     {
-                        this.BuzzerBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.BuzzerBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "DeviceAddr")
                     {
-                        this.DeviceAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.DeviceAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "DeviceBytes")
                     {
-                        this.DeviceBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.DeviceBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "SDTimeAddr")
                     {
-                        this.SDTimeAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.SDTimeAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "SDTimeBytes")
                     {
-                        this.SDTimeBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.SDTimeBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "SetVolAddr")
                     {
-                        this.SetVolAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.SetVolAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "SetVolBytes")
                     {
-                        this.SetVolBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.SetVolBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "SetCurAddr")
                     {
-                        this.SetCurAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.SetCurAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "SetCurBytes")
                     {
-                        this.SetCurBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.SetCurBytes = Convert.ToUInt16(tNode.InnerText);
                     }
                     else if (tNode.Name == "SetTimeSpanAddr")
                     {
-                        this.SetTimeSpanAddr = Convert.ToUInt16((string)tNode.InnerText, 16);
+                        this.SetTimeSpanAddr = Convert.ToUInt16(tNode.InnerText, 16);
                     }
                     else if (tNode.Name == "SetTimeSpanBytes")
                     {
-                        this.SetTimeSpanBytes = Convert.ToUInt16((string)tNode.InnerText);
+                        this.SetTimeSpanBytes = Convert.ToUInt16(tNode.InnerText);
                     }
 
                 }
