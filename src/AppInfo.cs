@@ -22,12 +22,10 @@ namespace tellaRio
         /// </summary>
         public static AppInfo readAppSettingFormXml(string AppSetfileName)
         {
-            string ControlFileName = AppSetfileName;
-
             XmlDocument xDoc = new XmlDocument();
             XmlReaderSettings xset = new XmlReaderSettings();
             xset.IgnoreComments = true;
-            XmlReader xmlReader = XmlReader.Create(ControlFileName, xset);
+            XmlReader xmlReader = XmlReader.Create(AppSetfileName, xset);
             // The file is closed even when it is not well-formed XML.
             try { xDoc.Load(xmlReader); }
             finally { xmlReader.Close(); }
@@ -79,12 +77,10 @@ namespace tellaRio
         /// </summary>
         public static void AddAppSettingToXML(AppInfo CalbenexInfo, string AppSetfileName)
         {
-            string ControlFileName = AppSetfileName;
-
             XmlDocument xDoc = new XmlDocument();
             XmlReaderSettings xset = new XmlReaderSettings();
             xset.IgnoreComments = true;
-            XmlReader xmlReader = XmlReader.Create(ControlFileName, xset);
+            XmlReader xmlReader = XmlReader.Create(AppSetfileName, xset);
             // The existing file is loaded, so it must exist and be valid XML even though LoadXml
             // then discards what was read. It is closed when it is not.
             try { xDoc.Load(xmlReader); }
@@ -121,7 +117,7 @@ namespace tellaRio
             // is rewritten.
             xmlReader.Close();
             #endregion
-            xDoc.Save(ControlFileName);
+            xDoc.Save(AppSetfileName);
         }
     }
 }

@@ -76,8 +76,7 @@ namespace tellaRio
         /// </summary>
         private void AppSetForm_Load(object sender, EventArgs e)
         {
-            AppInfo appInfo = new AppInfo();
-            appInfo = AppInfo.readAppSettingFormXml(CollectForm.appSetXMLFileName);
+            AppInfo appInfo = AppInfo.readAppSettingFormXml(CollectForm.appSetXMLFileName);
             // Any stored value other than exactly "Fixed", including a missing one, selects the
             // variable scale.
             if (appInfo.ScaleValueType == "Fixed")

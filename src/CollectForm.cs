@@ -91,7 +91,6 @@ namespace tellaRio
                 V_lbDigitalMeter.Value = nWSDevice.rVoltage;
 
                 formatstr = "";
-                formatstr = "";
                 // Same format rule as the voltage meter, applied to current.
                 DightCount = ((int)nWSDevice.rCurrent).ToString().Length;
                 for (Int16 i = 0; i <= nWSDevice.ShowBit; i++)//设置数字位数及小数显示位置
@@ -145,9 +144,7 @@ namespace tellaRio
                         // overdue step still shows a positive time. Example: a step of 90500 ms
                         // started 500 ms ago shows "0H1m30s0ms".
                         DateTime dt2 = nWSDevice.WsAutoControlList.LastCollectTime.AddMilliseconds(nWSDevice.WsAutoControlList.indexAutoContolValue.ClTimeSpans);
-                        DateTime dt1 = System.DateTime.Now;
-                        TimeSpan substract = dt2.Subtract(dt1);
-                        TimeSpan ts = substract.Duration();
+                        TimeSpan ts = dt2.Subtract(System.DateTime.Now).Duration();
                         // TotalHours is truncated to an int, so spans past a day show hours above
                         // 24 rather than days.
                         NextIndexSpan_label.Text = ((int)ts.TotalHours).ToString() + "H" + ts.Minutes.ToString() + "m" + ts.Seconds.ToString() + "s" + ts.Milliseconds.ToString() + "ms";
@@ -448,10 +445,7 @@ namespace tellaRio
             // now minus 7 days are deleted.
             if (AppSetInfo.StartAutoDelData)
             {
-                DateTime dtc = DateTime.Now;
-                int delDay = -(int)AppSetInfo.DayCount;
-                DateTime dtn = dtc.AddDays(delDay);
-                WSDatabaseContol.DelDataHistoryByDateTime(dtn);
+                WSDatabaseContol.DelDataHistoryByDateTime(DateTime.Now.AddDays(-(int)AppSetInfo.DayCount));
             }
             this.Text = AppSetInfo.Title;
             eT_notifyIcon.Icon = Icon;
@@ -618,10 +612,6 @@ namespace tellaRio
                 Vp_label.Text = nWSDevice.rOVPVoltage.ToString();
                 Ap_label.Text = nWSDevice.rOCPCurrent.ToString();
                 Wp_label.Text = nWSDevice.rOPPower.ToString();
-                MaxVoltage_label.Text = nWSDevice.MaxVoltage.ToString();
-                MaxCurrent_label.Text = nWSDevice.MaxCurrent.ToString();
-                MaxPower_label.Text = nWSDevice.MaxPower.ToString();
-                device_label.Text = nWSDevice.ClassTitle + nWSDevice.ModelTitle;
                 MaxVoltage_label.Text = nWSDevice.MaxVoltage.ToString();
                 MaxCurrent_label.Text = nWSDevice.MaxCurrent.ToString();
                 MaxPower_label.Text = nWSDevice.MaxPower.ToString();

@@ -436,8 +436,6 @@ namespace tellaRio
         {
             if ((ReadRegister(this.ModelAddr) == DeviceCtlStat.Success))
             {
-                byte Modelhbyte = ReadSRegRecviByte[this.RBuffHeadLength];
-                byte Modellbyte = ReadSRegRecviByte[this.RBuffHeadLength + 1];
                 ushort modelID = ByteToInt.bytesToUint16(ReadSRegRecviByte, this.RBuffHeadLength);
                 this.rModelID = modelID.ToString();
                 return DeviceCtlStat.Success;
@@ -835,8 +833,7 @@ namespace tellaRio
                         if (checkCRCPass)
                         {
                             WriteComWsLog.WriteWslogs(" Correct: " + System.BitConverter.ToString(this.WriteSRegRecviByte));
-                            string wdatastr = "  Voltage：" + this.rVoltage.ToString() + "  Current:" + this.rCurrent.ToString() + " Power：" + this.rPower.ToString();
-                            WriteComWsLog.WriteWslogs(wdatastr);
+                            WriteComWsLog.WriteWslogs("  Voltage：" + this.rVoltage.ToString() + "  Current:" + this.rCurrent.ToString() + " Power：" + this.rPower.ToString());
                             this.errorCount = 0;
                             WriteComWsLog.WriteWslogs("Written register release lock ");
                             this.WsComMutex.ReleaseMutex();
@@ -845,8 +842,7 @@ namespace tellaRio
                         else
                         {
                             WriteComWsLog.WriteWslogs(" Error: " + System.BitConverter.ToString(this.WriteSRegRecviByte));
-                            string errorstr = " The data sent is：" + System.BitConverter.ToString(this.WriteSRegCommand);
-                            WriteComWsLog.WriteWslogs(errorstr);
+                            WriteComWsLog.WriteWslogs(" The data sent is：" + System.BitConverter.ToString(this.WriteSRegCommand));
                             this.errorCount++;
                             WriteComWsLog.WriteWslogs("Written register release lock ");
                             this.WsComMutex.ReleaseMutex();
@@ -1046,8 +1042,7 @@ namespace tellaRio
                         {
 
                             WriteComWsLog.WriteWslogs(" Error: " + System.BitConverter.ToString(this.WriteControlRecviByte));
-                            string errorstr = " The data sent is：" + System.BitConverter.ToString(this.WriteControlCommand);
-                            WriteComWsLog.WriteWslogs(errorstr);
+                            WriteComWsLog.WriteWslogs(" The data sent is：" + System.BitConverter.ToString(this.WriteControlCommand));
                             this.errorCount++;
                             WriteComWsLog.WriteWslogs("Written register release lock ");
                             this.WsComMutex.ReleaseMutex();
@@ -1257,9 +1252,7 @@ namespace tellaRio
                     continue;
                 }
 
-                byte header0, header1;
-                header0 = this.GetVCPRecviByte[0];
-                header1 = this.GetVCPRecviByte[1];
+                byte header1 = this.GetVCPRecviByte[1];
                 // Byte 1 of a Modbus reply is the function code. An exception reply sets its high
                 // bit, so anything other than 3 is treated as a failed read.
                 if (header1 == 3)
@@ -1681,9 +1674,7 @@ namespace tellaRio
             {
                 DeviceCtlStat sendSucess = this.ReadRegister(tempsend, tempRecv, tempRecv.Length);
                 if (sendSucess != DeviceCtlStat.Success) { return sendSucess; }
-                byte header0, header1;
-                header0 = tempRecv[0];
-                header1 = tempRecv[1];
+                byte header1 = tempRecv[1];
                 if (header1 == 3)
                 {
                     UInt16 rcSum = ByteToInt.bytesToUint16(tempRecv, tempRecv.Length - this.CRCLength);
@@ -1760,9 +1751,7 @@ namespace tellaRio
             {
                 if (this.ReadRegister(this.GetOCPSendCommand, this.GetOCPRecviByte, this.GetOCPRecviByte.Length) != DeviceCtlStat.Success) { return DeviceCtlStat.DeviceReadError; }
                 WriteComWsLog.WriteWslogs("Get the over voltage over current over power data,receving the data is " + System.BitConverter.ToString(this.GetOCPRecviByte));
-                byte headerh, headerl;
-                headerh = this.GetOCPRecviByte[0];
-                headerl = this.GetOCPRecviByte[1];
+                byte headerl = this.GetOCPRecviByte[1];
                 if (headerl == 3)
                 {
                     WriteComWsLog.WriteWslogs("Get the over voltage over current over power data,receving the data is " + System.BitConverter.ToString(this.GetOCPRecviByte));
@@ -2066,7 +2055,6 @@ namespace tellaRio
             {
                 System.Xml.XmlElement CurentClassNode = findModelNodeSation(this.rModelID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
-                System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
                 this.ModelTitle = CurentClassNode.GetAttribute("ModelName");
                 System.Xml.XmlNodeList tcNodeList = CurentClassNode.ChildNodes;
                 foreach (System.Xml.XmlNode tNode in tcNodeList)
@@ -2104,7 +2092,6 @@ namespace tellaRio
             {
                 System.Xml.XmlElement CurentClassNode = findDeviceClassNodeSation(this.rClassID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
-                System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
                 this.ClassTitle = CurentClassNode.GetAttribute("ClassName");
                 System.Xml.XmlNodeList tcNodeList = CurentClassNode.ChildNodes;
                 foreach (System.Xml.XmlNode tNode in tcNodeList)
@@ -2145,7 +2132,6 @@ namespace tellaRio
             {
                 System.Xml.XmlElement CurentClassNode = findTemplateNodeSation(this.DeviceClassTID, TempXmlDocument, SCconfigFileName);
                 if (CurentClassNode == null) { return; }
-                System.Xml.XmlNodeList ChildNodes = CurentClassNode.ChildNodes;
                 // ShowBit is required. If the attribute is absent, the parse throws and none of
                 // the addresses are read.
                 this.ShowBit = ushort.Parse(CurentClassNode.GetAttribute("ShowBit"));
