@@ -46,10 +46,10 @@ namespace tellaRio
         /// Defaults kept until a template is found; once found, all four are overwritten from
         /// attributes.
         /// </summary>
-        public UInt16 VoltageBytes = 0x0002;//设定所需占用UINT16字节长度
-        public UInt16 CurrentBytes = 0x0002;//设定所需占用UINT16字节长度
-        public UInt16 TimeSpanBytes = 0x0002;//设定所需占用UINT16字节长度
-        public UInt16 EnableBytes = 0x0002;//设定所需占用UINT16字节长度
+        public UInt16 VoltageBytes = DataBitLenth.DataBit16;//设定所需占用UINT16字节长度
+        public UInt16 CurrentBytes = DataBitLenth.DataBit16;//设定所需占用UINT16字节长度
+        public UInt16 TimeSpanBytes = DataBitLenth.DataBit16;//设定所需占用UINT16字节长度
+        public UInt16 EnableBytes = DataBitLenth.DataBit16;//设定所需占用UINT16字节长度
 
 
 

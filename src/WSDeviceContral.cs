@@ -229,49 +229,49 @@ namespace tellaRio
         public int ShowBit=3;//show the power data's decimals used in the read shortcutkey
         private int AddressLength = 2;                 //The default register address and its data length
         private UInt16 PowerSwitchAddr = 1;           // 0x0001 Device switch register address
-        private int PowerSwitchBytes = 2;
+        private int PowerSwitchBytes = DataBitLenth.DataBit16;
         private UInt16 ProtectStatAddr = 2;          // 0x0002  protection function register
-        private int ProtectStatBytes = 2;
+        private int ProtectStatBytes = DataBitLenth.DataBit16;
         private UInt16 ModelAddr = 3;                // 0x0003  Device ID register              
-        private int ModelBytes = 2;
+        private int ModelBytes = DataBitLenth.DataBit16;
         private UInt16 ClassDetialAddr = 4;          // 0x0004  Device Detail ID
-        private int ClassDetialBytes = 2;
+        private int ClassDetialBytes = DataBitLenth.DataBit16;
         private UInt16 DecimalsAddr = 5;             // 0x0005  Device VCP  IIn
-        private int DecimalsBytes = 2;
+        private int DecimalsBytes = DataBitLenth.DataBit16;
         private UInt16 VoltageAddr = 16;              // 0x0010  Device collection voltage register address
-        private int VoltageBytes = 2;
+        private int VoltageBytes = DataBitLenth.DataBit16;
         private UInt16 CurrentAddr =17;             // 0x0011  Device collection current register address
-        private int CurrentBytes = 2;
+        private int CurrentBytes = DataBitLenth.DataBit16;
         private UInt16 PowerAddr = 18;               // 0x0012  Device collection power register address
-        private int PowerBytes = 4;
+        private int PowerBytes = DataBitLenth.DataBit32;
         private UInt16 PowerCalAddr = 20;             // 0x0014  Device electricity price calculation
-        private int PowerCalBytes = 4;
+        private int PowerCalBytes = DataBitLenth.DataBit32;
         private UInt16 ProtectVolAddr = 32;           //0x0020  OVP
-        private int ProtectVolBytes = 2;
+        private int ProtectVolBytes = DataBitLenth.DataBit16;
         private UInt16 ProtectCurAddr = 33;           //0x0021  OCP
-        private int ProtectCurBytes = 2;
+        private int ProtectCurBytes = DataBitLenth.DataBit16;
         private UInt16 ProtectPowAddr = 34;           //0x0022  OPP
-        private int ProtectPowBytes = 4;
+        private int ProtectPowBytes = DataBitLenth.DataBit32;
         private UInt16 SetVolAddr = 48;                //0x0030  Device output voltage setting
-        private int SetVolBytes = 2;
+        private int SetVolBytes = DataBitLenth.DataBit16;
         private UInt16 SetCurAddr = 49;                //0x0031  Device output current setting 
-        private int SetCurBytes = 2;
+        private int SetCurBytes = DataBitLenth.DataBit16;
         private UInt16 SetTimeSpanAddr =50;          //0x0032  Device output power setting
-        private int SetTimeSpanBytes = 2;
+        private int SetTimeSpanBytes = DataBitLenth.DataBit16;
 
         //advanced  register address,that is the user generally can be found only in the usermanual
         private UInt16 PowerStatAddr = 34817;          //0x8801  Device running or stop status 
-        private int PowerStatBytes = 2;
+        private int PowerStatBytes = DataBitLenth.DataBit16;
         private UInt16 defaultShowAddr = 34818;        //0x8802  Device default display
-        private int defaultShowBytes = 2;
+        private int defaultShowBytes = DataBitLenth.DataBit16;
         private UInt16 SCPAddr = 34819;                //0x8803  Device short current protection
-        private int SCPBytes = 2;
+        private int SCPBytes = DataBitLenth.DataBit16;
         private UInt16 BuzzerAddr = 34820;             //0x8804  Device buzzer
-        private int BuzzerBytes = 2;
+        private int BuzzerBytes = DataBitLenth.DataBit16;
         private UInt16 DeviceAddr = 39321;             //0x9999  Device modbus address to setting
-        private int DeviceBytes = 2;
+        private int DeviceBytes = DataBitLenth.DataBit16;
         private UInt16 SDTimeAddr = 52428;             //0XCCCC  Device sleep time
-        private int SDTimeBytes = 2;
+        private int SDTimeBytes = DataBitLenth.DataBit16;
         
         
         //Normally user does not have to set up,unless the device supports more or too fewer bytes,or the user know the bussiness logic
@@ -329,9 +329,9 @@ namespace tellaRio
         //Add the CRC to the corresponding data
         private void AddCRCToArray(byte[] soureData, byte[] targetData)
         {
-            if (targetData.Length - soureData.Length < 2)
+            if (targetData.Length - soureData.Length < this.CRCLength)
             {
-                targetData = new byte[soureData.Length + 2];
+                targetData = new byte[soureData.Length + this.CRCLength];
             }
 
             byte crch, crcl;
@@ -348,8 +348,8 @@ namespace tellaRio
         private void AddCRCToArrayLast(byte[] targetData)
         {
             byte crch, crcl;
-            ModbusCRC.CRC16Calc(targetData, targetData.Length - 2, out crch, out crcl);
-            targetData[targetData.Length - 2] = crch;
+            ModbusCRC.CRC16Calc(targetData, targetData.Length - this.CRCLength, out crch, out crcl);
+            targetData[targetData.Length - this.CRCLength] = crch;
             targetData[targetData.Length - 1] = crcl;
         }
         /// <summary>
@@ -401,8 +401,8 @@ namespace tellaRio
             
             this.AllocateDeviceBuff();
             // Count of 16-bit registers in one read. For example, 2+2+4 bytes gives 4 registers.
-            this.VCPDataCount = (ushort)(((this.VoltageBytes + this.CurrentBytes + this.PowerBytes)) / 2);
-            this.OCPDataCount = (ushort)(((this.ProtectVolBytes + this.ProtectCurBytes + this.ProtectPowBytes)) / 2);
+            this.VCPDataCount = (ushort)((this.VoltageBytes + this.CurrentBytes + this.PowerBytes) / this.byteLength);
+            this.OCPDataCount = (ushort)((this.ProtectVolBytes + this.ProtectCurBytes + this.ProtectPowBytes) / this.byteLength);
             // Frames are rebuilt after the counts above, because they embed VoltageAddr,
             // ProtectVolAddr and the register counts.
             this.ResetSendCommandData();
