@@ -8,8 +8,9 @@ using tellaRio;
 using Xunit;
 
 /// <summary>
-/// Jobs 1, 2, 5, 10 and 16 through the main window as the program starts it, on copies of the
-/// shipped settings in a folder of their own. Modal dialogs are answered by Dialogs.
+/// The start, port settings, output values, program saving and tray through the main window as
+/// the program starts it, on copies of the shipped settings in a folder of their own. Modal
+/// dialogs are answered by Dialogs.
 /// </summary>
 public class CollectFormTests : IDisposable
 {
@@ -56,7 +57,6 @@ public class CollectFormTests : IDisposable
         new ModBusComInfo { WSname = name, PortName = port }.ChangeNoteStation(CollectForm.comSetXMLFileName);
     }
 
-    // Jobs 1 and 2
     [Fact]
     public void FirstStartOffersThePortSettingsAndTheNewDeviceJoinsTheMainList()
     {
@@ -82,7 +82,6 @@ public class CollectFormTests : IDisposable
         }
     }
 
-    // Job 1
     [Fact]
     public void StartShowsTheTitleListsTheDevicesAndPurgesOldSamples()
     {
@@ -105,7 +104,7 @@ public class CollectFormTests : IDisposable
         }
     }
 
-    // Job 5: with the device setup declined at the start there is no device to set.
+    // With the device setup declined at the start there is no device to set.
     [Fact]
     public void SetVoltageAndCurrentWithNoDeviceAskForOne()
     {
@@ -124,7 +123,6 @@ public class CollectFormTests : IDisposable
         }
     }
 
-    // Job 10
     [Fact]
     public void SavedProgramIsInTheFileAndInTheMainGrid()
     {
@@ -160,7 +158,6 @@ public class CollectFormTests : IDisposable
         }
     }
 
-    // Job 16
     [Fact]
     public void TrayMenuShowsTheMainWindowAndExits()
     {

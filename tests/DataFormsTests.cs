@@ -9,10 +9,10 @@ using tellaRio;
 using Xunit;
 
 /// <summary>
-/// Jobs 13, 14 and 15: the data management, analysis and export forms, driven through their
-/// controls on a temporary database. Each form runs its worker thread and this test thread pumps
-/// the messages that the worker's Invoke waits for. The export's call of xdg-open goes to a
-/// stand-in that only notes its argument.
+/// The data management, analysis and export forms, driven through their controls on a temporary
+/// database. Each form runs its worker thread and this test thread pumps the messages that the
+/// worker's Invoke waits for. The export's call of xdg-open goes to a stand-in that only notes
+/// its argument.
 /// </summary>
 public class DataFormsTests : IDisposable
 {

@@ -161,8 +161,8 @@ namespace tellaRio.Tests
     }
 
     /// <summary>
-    /// The device jobs against one stand-in (load 10 ohms, address 1). Each test leaves the output
-    /// off.
+    /// The work on a device against one stand-in (load 10 ohms, address 1). Each test leaves the
+    /// output off.
     /// </summary>
     [Collection("PowerSupply")]
     public class DeviceTests : IClassFixture<PowerSupplyLine>
@@ -174,7 +174,6 @@ namespace tellaRio.Tests
             line = fixture;
         }
 
-        // Job 3
         [Fact]
         public void InitializationIdentifiesTheDeviceAndCollectionFollowsTheOutput()
         {
@@ -213,7 +212,6 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 4
         [Fact]
         public void PowerOnAndPowerOffSwitchTheOutput()
         {
@@ -251,7 +249,6 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 5
         [Fact]
         public void SetVoltageAndCurrentMoveTheOutput()
         {
@@ -271,7 +268,6 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 8
         [Fact]
         public void SafetyValuesAreWrittenReadBackAndSaved()
         {
@@ -308,7 +304,6 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 11
         [Fact]
         public void AutomationProgramRunsItsStepsAndStopsAfterItsLoops()
         {
@@ -383,7 +378,7 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 11: a program started once polling has made its first pass runs as well.
+        // A program started once polling has made its first pass runs as well.
         [Fact]
         public void ProgramStartsOnADeviceThatIsAlreadyRunning()
         {
@@ -406,7 +401,6 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 12
         [Fact]
         public void ShortcutKeysAreReadAndOneIsWritten()
         {
@@ -458,7 +452,6 @@ namespace tellaRio.Tests
             line = fixture;
         }
 
-        // Job 12
         [Fact]
         public void PresetThatIsNotWrittenKeepsItsValuesWithAMessage()
         {
@@ -503,7 +496,6 @@ namespace tellaRio.Tests
             line = fixture;
         }
 
-        // Job 9
         [Fact]
         public void NewAddressIsWrittenUsedAndSaved()
         {
@@ -533,7 +525,7 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 9: a device that samples is refused with a message, and keeps its address.
+        // A device that samples is refused with a message, and keeps its address.
         [Fact]
         public void AddressFormRefusesADeviceThatSamples()
         {
@@ -644,7 +636,7 @@ namespace tellaRio.Tests
             WSDeviceContral.DeviceAddrXMLFileName = Changed(shippedLayout, elementsAndTexts);
         }
 
-        // Job 3: readings whose sizes (2/2/4 bytes) differ from the limits' (2/2/2).
+        // Readings whose sizes (2/2/4 bytes) differ from the limits' (2/2/2).
         [Fact]
         public void ReadingsSizedApartFromTheLimitsAreCollected()
         {
@@ -663,7 +655,7 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 4: the output switch at another register than 1.
+        // The output switch at another register than 1.
         [Fact]
         public void OutputSwitchAtAnotherRegisterIsReadAndSet()
         {
@@ -682,7 +674,7 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 12: enable flags of 4 bytes beside time spans of 2.
+        // Enable flags of 4 bytes beside time spans of 2.
         [Fact]
         public void EnableFlagsSizedApartFromTheTimeSpansAreRead()
         {
@@ -699,7 +691,7 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 8: a 32-bit limit whose first half the device refuses.
+        // A 32-bit limit whose first half the device refuses.
         [Fact]
         public void RefusedThirtyTwoBitWriteGivesThePortBack()
         {
@@ -715,7 +707,7 @@ namespace tellaRio.Tests
             finally { PowerSupplyLine.Finish(device); }
         }
 
-        // Job 11: a program's 32-bit write that the device refuses leaves polling going.
+        // A program's 32-bit write that the device refuses leaves polling going.
         [Fact]
         public void RefusedThirtyTwoBitProgramWriteLeavesPollingGoing()
         {
