@@ -159,8 +159,9 @@ namespace tellaRio
                 if (sWriter != null) { sWriter.Close(); }
                 throw;
             }
-            // Opens the written file with the program registered for .csv. Under Mono on Linux, Process.Start on a data file tries to run the file
-            // itself and fails with "Access denied", so the desktop's opener is called by name.
+            // Opens the written file with the program registered for .csv. Under Mono on Linux,
+            // Process.Start on a data file tries to run the file itself and fails with "Access
+            // denied", so the desktop's opener is called by name.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 Process.Start("xdg-open", "\"" + csvFileName + "\"");
